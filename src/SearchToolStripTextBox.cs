@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Resources;
 
-namespace WelvaLin.UI.WinForms
+namespace WelvaLin.UI.WinForms.Teldara
 {
   public class SearchEventArgs : EventArgs
   {

@@ -44,7 +44,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             {
                 double citalt = this.Mertek + this.MertekDelta;
                 double mk = 0;
-                if (!tartozasTetel.Iskamat_mertekNull())
+                if (!tartozasTetel.Isralvirel_mertekNull())
                 {
                     if (!this.EzCeg && tartozasTetel.ralvirel_mertek > 0)
                         return tartozasTetel.ralvirel_mertek;
