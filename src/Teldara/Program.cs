@@ -44,7 +44,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 
 		// Drains pending messages left after the splash loop ends, so the next Application.Run
 		// starts on an empty queue.
-		while (Application.MessageLoop) { Application.DoEvents(); }
+		do { Application.DoEvents(); } while (Application.MessageLoop);
 	  }
 
 	  // The splash loop ends when the loader sets State to Running (main form shown) or Exiting;
@@ -57,7 +57,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 		  Application.Run(main_form);
 		  Application.ExitThread();
 
-		  while (Application.MessageLoop) { Application.DoEvents(); }
+		  do { Application.DoEvents(); } while (Application.MessageLoop);
 		}
 	  }
 	}
@@ -507,7 +507,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 	/// <summary>
 	/// Unset keys leave License defaults. tipus "1" means Cegcsoport and any other value Fuggetlen.
 	/// </summary>
-	private static License CreateLicence()
+	internal static License CreateLicence()
 	{
 	  var license = new License();
 
