@@ -142,8 +142,6 @@ namespace WelvaLin.UI.WinForms.Teldara
 	{
 	  using (var db = new OleDbConnection())
 	  {
-		if (!UserDbExists) { CreateUserDb(); }
-
 		var cs = new OleDbConnectionStringBuilder();
 		cs.Provider = "Microsoft.ACE.OLEDB.12.0";
 		cs.DataSource = UserDbFilePath;
@@ -157,6 +155,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 		db.ConnectionString = Properties.Settings.Default.Store;
 		try
 		{
+		  if (!UserDbExists) { CreateUserDb(); }
 		  db.Open();
 		  if (UpdateRequired(db))
 		  {

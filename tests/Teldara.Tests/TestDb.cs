@@ -3,6 +3,8 @@ using System.IO;
 using Mono.Data.Sqlite;
 using WelvaLin.UI.WinForms.Teldara.Properties;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Teldara.Tests
 {
     /// <summary>

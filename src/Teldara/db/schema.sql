@@ -91,6 +91,12 @@ CREATE TABLE torlesztes (
   ralvirel DOUBLE,
   vkoltseg DOUBLE
 );
+-- A tartozás törlése a tételeit és törlesztéseit is törli (kapcsolat kaszkádolt törléssel).
+CREATE TRIGGER tartozas_torles AFTER DELETE ON tartozas
+BEGIN
+  DELETE FROM tartozas_tetel WHERE tartozas_id = OLD.id;
+  DELETE FROM torlesztes WHERE tartozas_id = OLD.id;
+END;
 
 INSERT INTO settings ([key], val) VALUES ('version', '1');
 INSERT INTO devizanem (kod, nev) VALUES ('HUF', 'Magyar forint');
