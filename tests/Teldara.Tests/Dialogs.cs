@@ -27,7 +27,7 @@ namespace Teldara.Tests
                 // Mono's message box draws its text from this field.
                 var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Texts.Add(box.Text + ": " + (text == null ? "" : text.GetValue(box)));
-                box.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                box.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
             };
             timer.Start();
         }

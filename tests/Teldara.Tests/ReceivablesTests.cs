@@ -92,12 +92,16 @@ namespace Teldara.Tests
             return Math.Round(Convert.ToDouble(row.Cells["Ralvirel"].Value), 2);
         }
 
+        /// <summary>
+        /// The "Új tétel" button, then the value typed into the new row.
+        /// </summary>
         private static void AddItem(TartozasEditor editor, double ertek)
         {
-            var bs = Get<BindingSource>(editor, "bsTartozasTetel");
-            var item = (DataRowView)bs.AddNew();
-            item["ertek"] = ertek;
-            bs.EndEdit();
+            Call(editor, "btnTetelUj_Click", null, EventArgs.Empty);
+            var grid = Get<DataGridView>(editor, "dgvTetelek");
+            grid.EditingControl.Text = ertek.ToString();
+            grid.EndEdit();
+            Get<BindingSource>(editor, "bsTartozasTetel").EndEdit();
         }
 
         /// <summary>
@@ -119,6 +123,8 @@ namespace Teldara.Tests
                 Get<ComboBox>(editor, "vevoComboBox").SelectedValue = 2;
                 AddItem(editor, 100000);
                 AddItem(editor, 50000);
+                foreach (DataRow r in Program.data_cache.tartozas_tetel.Rows) Console.WriteLine("DBG " + r.RowState + " " + (r.RowState == DataRowState.Deleted ? "" : r["tartozas_id"] + ":" + r["ertek"]));
+                Console.WriteLine("DBG grid " + Get<DataGridView>(editor, "dgvTetelek").Rows.Count);
                 using (var dialogs = new Dialogs(DialogResult.Yes))
                 {
                     editor.Close();

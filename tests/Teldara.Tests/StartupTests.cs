@@ -18,12 +18,17 @@ namespace Teldara.Tests
         private static readonly string UserDb = Path.Combine(UserDir, "ralvirel.accdb");
         private static readonly string SchemaDb = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "schema.accdb");
 
-        private static void FreshStart()
+        /// <summary>No user database yet, and the loader worker wired as Program.Main wires it.</summary>
+        private static BackgroundWorker FreshStart()
         {
             if (Directory.Exists(UserDir)) Directory.Delete(UserDir, true);
-            ((BackgroundWorker)typeof(Program).GetField("bgw", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).WorkerReportsProgress = true;
+            var bgw = new BackgroundWorker { WorkerReportsProgress = true };
+            bgw.DoWork += (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), typeof(Program), "LoadStageThread");
+            bgw.RunWorkerCompleted += (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), typeof(Program), "LoadStageThreadCompleted");
+            typeof(Program).GetField("bgw", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, bgw);
             Program.State = ApplicationState.Loading;
             Program.UgyfelId = 0;
+            return bgw;
         }
 
         private static void Sql(string path, string sql)
@@ -56,7 +61,7 @@ namespace Teldara.Tests
             new partnerTableAdapter().Fill(Program.data_cache.partner);
             new ugyfelTableAdapter().Fill(Program.data_cache.ugyfel);
             new devizanemTableAdapter().Fill(Program.data_cache.devizanem);
-            Program.CurrentLicence = new License();
+            Program.CurrentLicence = new WelvaLin.UI.WinForms.Teldara.License();
             Program.UgyfelId = 1;
             var main = new RalvirelMain(Program.data_cache);
             main.Show();
@@ -84,27 +89,33 @@ namespace Teldara.Tests
             for (int i = 1; i <= count; i++)
             {
                 db.Scalar("INSERT INTO tartozas (ugyfel_id, vevo_id, vevo_cim_id, szamlaszam, kelt, esedekes, devizanem, vkoltseg, teljesitett) VALUES (1, 1, 1, ?, '2026-01-05 00:00:00', '2026-02-05 00:00:00', 'HUF', 0, 0)", (i == 2 ? "O'Neil-" : "A-") + i);
-                db.Scalar("INSERT INTO tartozas_tetel (tartozas_id, ertek) VALUES (last_insert_rowid(), 1000)");
+                db.Scalar("INSERT INTO tartozas_tetel (tartozas_id, ertek) VALUES ((SELECT MAX(id) FROM tartozas), 1000)");
             }
         }
 
         [Fact]
         public void FirstStartCreatesTheUserDatabaseAndOpensTheFirstClient()
         {
-            FreshStart();
-            Program.TestConnection();
-            Assert.True(File.Exists(UserDb));
-            Assert.Contains(UserDb, Settings.Default.Store);
-            Program.PreLoadTables();
-            Assert.NotEqual(ApplicationState.Error, Program.State);
-            Assert.True(Program.IsDemo);
-            Assert.True(Program.ChoosePartner());
-            Assert.Equal(1, Program.UgyfelId);
-            Program.LoadUgyfelData();
-            Assert.Equal(ApplicationState.Running, Program.State);
-
-            Sql(UserDb, "INSERT INTO devizanem (kod, nev) VALUES ('CHF', 'Svájci frank')");
-            Program.TestConnection();
+            for (int start = 1; start <= 2; start++)
+            {
+                var bgw = FreshStart();
+                if (start == 2)
+                {
+                    Directory.CreateDirectory(UserDir);
+                    File.Copy(SchemaDb, UserDb);
+                    Sql(UserDb, "INSERT INTO devizanem (kod, nev) VALUES ('CHF', 'Svájci frank')");
+                }
+                bgw.RunWorkerAsync();
+                for (int i = 0; i < 500 && Program.State == ApplicationState.Loading; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal(ApplicationState.Running, Program.State);
+                Assert.Contains(UserDb, Settings.Default.Store);
+                Assert.True(Program.IsDemo);
+                Assert.Equal(1, Program.UgyfelId);
+            }
             Assert.Equal(1L, Scalar(UserDb, "SELECT COUNT(*) FROM devizanem WHERE kod = 'CHF'"));
             using (var main = OpenMain())
             {
@@ -199,10 +210,11 @@ namespace Teldara.Tests
             {
                 AddDebts(db, 1);
                 using (var main = OpenMain())
-                using (new Dialogs(DialogResult.Yes))
+                using (var dialogs = new Dialogs(DialogResult.Yes))
                 {
                     Call(main, "törlésToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Assert.Equal(0, ((BindingSource)Field(main, "bsTartozas")).Count);
+                    Assert.Empty(((BindingSource)Field(main, "bsTartozas")).List);
+                    Assert.True(dialogs.Texts.Count == 1, dialogs.All);
                     Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM tartozas"));
                     Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM tartozas_tetel"));
                 }
