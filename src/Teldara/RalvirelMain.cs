@@ -84,6 +84,11 @@ namespace WelvaLin.UI.WinForms.Teldara
             Program.RalvirelSzamitas.Enable();
             this.bsTartozas.ResetBindings(false);
             this.gridTartozas.DataSource = this.bsTartozas;
+            // Mono's grid raises no RowsAdded for the rows it binds, so they are calculated here.
+            if (Type.GetType("Mono.Runtime") != null && this.gridTartozas.RowCount > 0)
+            {
+                gridTartozas_RowsAdded(this.gridTartozas, new DataGridViewRowsAddedEventArgs(0, this.gridTartozas.RowCount));
+            }
         }
 
      
@@ -307,7 +312,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         private void másikÜgyfélToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Switching client is refused in the demo and on single-client licences.
-            if (Program.IsDemo || Program.CurrentLicence.Type == LicenceType.Single)
+            if (Program.IsDemo || Program.CurrentLicence.Type == LicenseType.Fuggetlen)
             {
                 MessageBox.Show(this, "Demo vagy 1 ügyfeles verzióban ez a funkció nem használható!", "Ügyfél választása",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
