@@ -1005,6 +1005,13 @@ namespace WelvaLin.UI.WinForms.Teldara {
                 this.Rows.Add(row);
             }
 
+            public ugyfelRow AddugyfelRow(partnerRow parentpartnerRowBypartnerugyfel) {
+                ugyfelRow rowugyfelRow = ((ugyfelRow)(this.NewRow()));
+                rowugyfelRow.id = parentpartnerRowBypartnerugyfel.id;
+                this.Rows.Add(rowugyfelRow);
+                return rowugyfelRow;
+            }
+
             protected override global::System.Data.DataTable CreateInstance() {
                 return new ugyfelDataTable();
             }
