@@ -93,6 +93,12 @@ namespace Microsoft.Reporting.WinForms
         private XDocument LoadDefinition()
         {
             string path = ReportPath.Replace('\\', '/');
+            const string error =
+                "An error occurred during local report processing.{0}The report definition for report '{1}' has not been specified{2}";
+            if (path.Length == 0)
+            {
+                throw new InvalidOperationException(string.Format(error, Environment.NewLine, "", ""));
+            }
             try
             {
                 return XDocument.Load(path);
@@ -100,8 +106,7 @@ namespace Microsoft.Reporting.WinForms
             catch (Exception e)
             {
                 throw new InvalidOperationException(string.Format(
-                    "An error occurred during local report processing.{0}The report definition for report '{1}' has not been specified{0}{2}",
-                    Environment.NewLine, Path.GetFileNameWithoutExtension(path), e.Message), e);
+                    error, Environment.NewLine, Path.GetFileNameWithoutExtension(path), Environment.NewLine + e.Message), e);
             }
         }
 
