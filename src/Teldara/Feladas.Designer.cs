@@ -107,8 +107,8 @@ namespace WelvaLin.UI.WinForms.Teldara
 
         }
 
-        private System.Windows.Forms.DateTimePicker dtpTol;
-        private System.Windows.Forms.DateTimePicker dtpIg;
+        protected System.Windows.Forms.DateTimePicker dtpTol;
+        protected System.Windows.Forms.DateTimePicker dtpIg;
         private System.Windows.Forms.Button OkButton;
         private System.Windows.Forms.Button MegseButton;
     }

@@ -55,7 +55,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             return sorok;
         }
 
-        private void OkButton_Click(object sender, EventArgs e)
+        protected virtual void OkButton_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             var sorok = Sorok(dtpTol.Value.Date, dtpIg.Value.Date);

@@ -5,15 +5,14 @@ using System.Windows.Forms;
 
 namespace WelvaLin.UI.WinForms.Teldara
 {
-    public partial class KoltsegFeladas : Form
+    /// <summary>
+    /// The same period dialog as the late-interest posting, for the collection-cost posting.
+    /// </summary>
+    public class KoltsegFeladas : Feladas
     {
         public KoltsegFeladas()
         {
-            InitializeComponent();
-            // Az előző hónap az alapértelmezett időszak.
-            var ho = DateTime.Today.AddDays(1 - DateTime.Today.Day);
-            dtpTol.Value = ho.AddMonths(-1);
-            dtpIg.Value = ho.AddDays(-1);
+            Text = "Behajtási költségátalány feladás";
         }
 
         /// <summary>
@@ -30,7 +29,7 @@ namespace WelvaLin.UI.WinForms.Teldara
                     select t).ToList();
         }
 
-        private void OkButton_Click(object sender, EventArgs e)
+        protected override void OkButton_Click(object sender, EventArgs e)
         {
             var tol = dtpTol.Value.Date;
             var ig = dtpIg.Value.Date;
