@@ -125,7 +125,6 @@ namespace WelvaLin.UI.WinForms.Teldara
       this.bsDevizanem.AllowNew = false;
       this.bsDevizanem.DataMember = "devizanem";
       this.bsDevizanem.DataSource = this.ralvirelDataSet;
-      this.bsDevizanem.Sort = "kod";
       // 
       // ralvirelDataSet
       // 
@@ -157,7 +156,6 @@ namespace WelvaLin.UI.WinForms.Teldara
       // 
       this.bsArfolyam.DataMember = "arfolyam";
       this.bsArfolyam.DataSource = this.ralvirelDataSet;
-      this.bsArfolyam.Sort = "devizanem, ervenyes_tol";
       // 
       // contextMenuStrip
       // 

@@ -15,6 +15,7 @@ namespace WelvaLin.UI.WinForms.Teldara
   {
     // besorolás szűréséhez
     private bool filterUpdating = false;
+    private static readonly bool runningOnMono = Type.GetType("Mono.Runtime") != null;
 
     public ArfolyamLista()
     {
@@ -26,6 +27,21 @@ namespace WelvaLin.UI.WinForms.Teldara
       this.ralvirelDataSet = dataset;
       bsDevizanem.DataSource = this.ralvirelDataSet;
       bsArfolyam.DataSource = this.ralvirelDataSet;
+      // Mono's BindingSource refuses Sort inside BeginInit/EndInit (its list is not bound yet), so
+      // the designer's sort orders are set here.
+      bsDevizanem.Sort = "kod";
+      // Mono's grid shows an added record at its end whatever its sorted place and adds a record as
+      // soon as its placeholder new row becomes current (breaking when that row is edited), so
+      // there the rates stay in table order and new rows come only from Új.
+      if (!runningOnMono)
+        bsArfolyam.Sort = "devizanem, ervenyes_tol";
+      dgvArfolyam.AllowUserToAddRows = !runningOnMono;
+      // Mono's combo cell stores the chosen item's display text, not its value: there the list shows the codes.
+      if (runningOnMono)
+        devizanemDataGridViewComboBoxColumn.DisplayMember = "kod";
+      // Mono's grid raises no RowValidating: there the rules run when a row's cell is left.
+      if (runningOnMono)
+        dgvArfolyam.RowLeave += dgvArfolyam_RowLeave;
       dtSearch.DateTimePicker.Value = DateTime.Now;
     }
 
@@ -57,6 +73,7 @@ namespace WelvaLin.UI.WinForms.Teldara
     {
       // formon belüli rekordkezelés
       dgvArfolyam.EndEdit();
+      monoCheckCurrentRow();
       if (dgvArfolyam.CurrentRow != null && dgvArfolyam.CurrentRow.ErrorText != "")
       {
         MessageBox.Show(
@@ -73,7 +90,10 @@ namespace WelvaLin.UI.WinForms.Teldara
       try
       {
         //a new row's cell must be current, otherwise the formatting may not function
-        dgvArfolyam.CurrentCell = dgvArfolyam[0, dgvArfolyam.NewRowIndex];
+        // Mono: the new record starts on the picked day, so it stays in the filtered list.
+        if (!dgvArfolyam.AllowUserToAddRows)
+          ((DataRowView)bsArfolyam.AddNew())["ervenyes_tol"] = dtSearch.DateTimePicker.Value.Date;
+        dgvArfolyam.CurrentCell = dgvArfolyam[0, dgvArfolyam.AllowUserToAddRows ? dgvArfolyam.NewRowIndex : dgvArfolyam.Rows.Count - 1];
         dgvArfolyam.BeginEdit(true);
       }
       catch
@@ -113,8 +133,9 @@ namespace WelvaLin.UI.WinForms.Teldara
       foreach (var index in sorok.OrderByDescending(r => r))
       {
         var row = (dgvArfolyam.Rows[index].DataBoundItem as DataRowView).Row as ralvirelDataSet.arfolyamRow;
+        // the record is deleted, not the grid row: Mono's grid ignores Rows.RemoveAt on a bound row
         if (canDelete(row))
-          dgvArfolyam.Rows.RemoveAt(index);
+          row.Delete();
         else
         {
           var msg = String.Format("A kiválasztott {0} árfolyam sor nem törölhető, mert használatban van!", row.devizanemRow.nev);
@@ -177,6 +198,7 @@ namespace WelvaLin.UI.WinForms.Teldara
       // Validation runs before the error check so the RowValidating handler has set the current
       // row's error text.
       this.ValidateChildren();
+      monoCheckCurrentRow();
       // ha hibás a sor, nem zárható be
       if (dgvArfolyam.CurrentRow != null && dgvArfolyam.CurrentRow.ErrorText != "")
       {
@@ -236,8 +258,9 @@ namespace WelvaLin.UI.WinForms.Teldara
       dgvArfolyam.Rows[e.RowIndex].ErrorText = "";
       foreach (DataGridViewCell cell in dgvArfolyam.Rows[e.RowIndex].Cells)
         cell.ErrorText = "";
-      // csak módosításnál
-      if (!dgvArfolyam.IsCurrentRowDirty)
+      // csak módosításnál (Mono's grid never reports a dirty row: there the record's own state tells)
+      var aktualis = bsArfolyam.Current as DataRowView;
+      if (!dgvArfolyam.IsCurrentRowDirty && !(runningOnMono && (aktualis.IsEdit || aktualis.Row.RowState != DataRowState.Unchanged)))
         return;
 
       var devizanem = "";
@@ -293,6 +316,39 @@ namespace WelvaLin.UI.WinForms.Teldara
         dgvArfolyam.Rows[e.RowIndex].ErrorText = msg;
         e.Cancel = true;
       }
+    }
+
+    // Mono: a row left in error becomes current again (the grid cannot cancel leaving it).
+    private void dgvArfolyam_RowLeave(object sender, DataGridViewCellEventArgs e)
+    {
+      if (filterUpdating || bsArfolyam.Current == null || e.RowIndex < 0 || e.RowIndex >= dgvArfolyam.Rows.Count || dgvArfolyam.Rows[e.RowIndex].DataBoundItem != bsArfolyam.Current)
+        return;
+      var check = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex);
+      dgvArfolyam_RowValidating(dgvArfolyam, check);
+      var row = (DataRowView)bsArfolyam.Current;
+      var uj = row.IsNew;
+      BeginInvoke((MethodInvoker)delegate
+      {
+        // a new record just put in the table shows twice in Mono's grid: the list is rebuilt
+        if (uj && !row.IsNew)
+          DateTimePicker_ValueChanged(dtSearch.DateTimePicker, null);
+        var index = bsArfolyam.IndexOf(row);
+        if (check.Cancel && index >= 0 && dgvArfolyam.CurrentCell != null && dgvArfolyam.CurrentCell.RowIndex != index)
+        {
+          // the row passed through on the way back is not checked
+          filterUpdating = true;
+          dgvArfolyam.CurrentCell = dgvArfolyam[e.ColumnIndex, index];
+          filterUpdating = false;
+          monoCheckCurrentRow();
+        }
+      });
+    }
+
+    // Mono: the checks the grid's validation would make on the current row before the form tests it.
+    private void monoCheckCurrentRow()
+    {
+      if (runningOnMono && dgvArfolyam.CurrentRow != null && !dgvArfolyam.CurrentRow.IsNewRow)
+        dgvArfolyam_RowValidating(dgvArfolyam, new DataGridViewCellCancelEventArgs(0, dgvArfolyam.CurrentRow.Index));
     }
 
     private void dgvArfolyam_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -352,6 +408,10 @@ namespace WelvaLin.UI.WinForms.Teldara
           qNap = nap.AddDays(-2);
       }
 
+      // Mono's WCF client completes its HTTP calls through the current synchronization context,
+      // which this waiting UI thread never serves: the calls are made without it.
+      var uiContext = System.Threading.SynchronizationContext.Current;
+      System.Threading.SynchronizationContext.SetSynchronizationContext(null);
       MNBArfolyamServiceSoapClient client = null;
       bool closed = false;
       try
@@ -454,6 +514,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         // a faulted channel does not throw again on close.
         if (!closed && client != null)
           client.Abort();
+        System.Threading.SynchronizationContext.SetSynchronizationContext(uiContext);
       }
       this.Enabled = true;
       Cursor.Current = Cursors.Default;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
@@ -23,6 +24,26 @@ namespace WelvaLin.UI.WinForms.Teldara
         public DateTimePicker DateTimePicker
         {
             get { return (DateTimePicker)Control; }
+        }
+
+        /// <summary>
+        /// Elfér benne a kiválasztott nap és a lenyitó gomb: a designer szélessége .NET alatt elég,
+        /// de a Mono nagyobb eszköztár-betűjével a nap lemaradna.
+        /// </summary>
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            Size size = base.GetPreferredSize(constrainingSize);
+            int width = TextRenderer.MeasureText(DateTimePicker.Value.ToShortDateString(), DateTimePicker.Font).Width + 34;
+            return new Size(Math.Max(size.Width, width), size.Height);
+        }
+
+        /// <summary>
+        /// A dátumválasztó kitölti az elemet (a Mono-féle gazda a saját méretén hagyná).
+        /// </summary>
+        protected override void OnBoundsChanged()
+        {
+            base.OnBoundsChanged();
+            DateTimePicker.Width = Width;
         }
 
         /// <summary>
