@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace WelvaLin.UI.WinForms.Teldara
@@ -26,6 +27,15 @@ namespace WelvaLin.UI.WinForms.Teldara
                 cueText = value ?? "";
                 if (Control.IsHandleCreated) { SetCueBanner(); }
             }
+        }
+
+        /// <summary>
+        /// The box keeps the width it was given, as under .NET; Mono would size it to its text, so
+        /// an empty box would shrink to nothing.
+        /// </summary>
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            return new Size(Width, base.GetPreferredSize(constrainingSize).Height);
         }
 
         private void Control_HandleCreated(object sender, EventArgs e)

@@ -119,7 +119,6 @@ namespace WelvaLin.UI.WinForms.Teldara {
             this.bsDevizanem.AllowNew = false;
             this.bsDevizanem.DataMember = "devizanem";
             this.bsDevizanem.DataSource = this.ralvirelDataSet;
-            this.bsDevizanem.Sort = "kod";
             // 
             // ralvirelDataSet
             // 
@@ -160,7 +159,6 @@ namespace WelvaLin.UI.WinForms.Teldara {
             // 
             this.bsJBAK.DataMember = "jbak";
             this.bsJBAK.DataSource = this.ralvirelDataSet;
-            this.bsJBAK.Sort = "devizanem, ervenyes_tol";
             // 
             // contextMenuStrip
             // 

@@ -9,6 +9,8 @@ namespace WelvaLin.UI.WinForms.Teldara
 {
     public partial class JBAKLista : Form
     {
+        private static readonly bool runningOnMono = Type.GetType("Mono.Runtime") != null;
+
         public JBAKLista()
         {
             InitializeComponent();
@@ -36,10 +38,26 @@ namespace WelvaLin.UI.WinForms.Teldara
             bsDevizanem.ResumeBinding();
             bsJBAK.RaiseListChangedEvents = true;
             bsJBAK.ResumeBinding();
+            // Sorted here, not in the designer: Mono's BindingSource refuses Sort before EndInit.
+            bsDevizanem.Sort = "kod";
+            // Mono's grid shows an added record at its end whatever its sorted place and adds a
+            // record as soon as its placeholder new row becomes current (breaking when that row is
+            // edited), so there the rates stay in table order and new rows come only from Új.
+            if (!runningOnMono)
+                bsJBAK.Sort = "devizanem, ervenyes_tol";
+            dgvLista.AllowUserToAddRows = !runningOnMono;
+            // Mono's combo cell stores the chosen item's display text, not its value: there the
+            // list shows the codes.
+            if (runningOnMono)
+                devizanemDataGridViewComboBoxColumn.DisplayMember = "kod";
+            // Mono's grid raises no RowValidating: there the rules run when a row is left.
+            if (runningOnMono)
+                dgvLista.RowLeave += dgvLista_RowLeave;
         }
         public void AddNew()
         {
             dgvLista.EndEdit();
+            monoCheckCurrentRow();
             if ((dgvLista.CurrentRow != null) && (dgvLista.CurrentRow.ErrorText != ""))
             {
                 MessageBox.Show(this, "Az aktuális sor hibákat tartalmaz!\r\n\r\nAz új sor rögzítése előtt javítsa vagy törölje a hibáas adatokat!", "Hibás sor", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -48,8 +66,10 @@ namespace WelvaLin.UI.WinForms.Teldara
             try
             {
                 // Editing jumps to the grid's new-row placeholder. The catch absorbs the case
-                // where that cell cannot be made current.
-                dgvLista.CurrentCell = this.dgvLista[0, this.dgvLista.NewRowIndex];
+                // where that cell cannot be made current. (Mono: the new record is added here.)
+                if (!dgvLista.AllowUserToAddRows)
+                    bsJBAK.AddNew();
+                dgvLista.CurrentCell = this.dgvLista[0, dgvLista.AllowUserToAddRows ? this.dgvLista.NewRowIndex : dgvLista.Rows.Count - 1];
                 dgvLista.BeginEdit(true);
             }
             catch { }
@@ -77,8 +97,10 @@ namespace WelvaLin.UI.WinForms.Teldara
             foreach (var i in Sorok.OrderByDescending(r => r))
             {
                 ralvirelDataSet.jbakRow row = (dgvLista.Rows[i].DataBoundItem as DataRowView).Row as ralvirelDataSet.jbakRow;
+                // The data row is deleted, not the grid row: Mono's grid ignores Rows.RemoveAt on a
+                // bound row.
                 if (canDelete(row) == true)
-                    dgvLista.Rows.RemoveAt(i);
+                    row.Delete();
                 else
                 {
                     System.Text.StringBuilder sb = new StringBuilder();
@@ -109,6 +131,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             // This runs RowValidating on the current row, so its ErrorText is up to date before
             // the check below.
             this.ValidateChildren();
+            monoCheckCurrentRow();
             if ((dgvLista.CurrentRow != null) && (dgvLista.CurrentRow.ErrorText != ""))
             {
                 MessageBox.Show(this, "A táblázat kitöltési hibákat tartalmaz!\r\nKilépés előtt javítsa a hibákat, vagy törölje az érintett sort!", "Kitöltési hiba", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -121,6 +144,8 @@ namespace WelvaLin.UI.WinForms.Teldara
         {
             try
             {
+                // The row being edited in the grid is committed first, so its last change is saved too.
+                bsJBAK.EndEdit();
                 // AcceptChanges follows Update so the rows saved here are not sent again on the
                 // next save.
                 taJBAK.Update(this.ralvirelDataSet.jbak);
@@ -146,7 +171,9 @@ namespace WelvaLin.UI.WinForms.Teldara
             
             // Errors are cleared before this check, so a row the user left untouched never keeps
             // an old error mark.
-            if (dgvLista.IsCurrentRowDirty == false)
+            // Mono's grid never reports a dirty row: there the record's own state tells.
+            DataRowView aktualis = bsJBAK.Current as DataRowView;
+            if ((dgvLista.IsCurrentRowDirty == false) && !(runningOnMono && (aktualis != null) && (aktualis.IsEdit || aktualis.Row.RowState != DataRowState.Unchanged)))
                 return;
             try
             {
@@ -207,6 +234,57 @@ namespace WelvaLin.UI.WinForms.Teldara
                 dgvLista.Rows[e.RowIndex].ErrorText = mm1;
                 e.Cancel = true;
             }
+        }
+
+        // Mono: a row left in error becomes current again (the grid cannot cancel leaving it). A new
+        // record left in error is taken out of the table again instead, with a message: a rate with
+        // no currency or date there would break the checks of the others. Mono raises RowLeave on
+        // every move, within a row too, so what to do is decided once the move is done.
+        private void dgvLista_RowLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            if ((bsJBAK.Current == null) || (e.RowIndex < 0) || (e.RowIndex >= dgvLista.Rows.Count) || (dgvLista.Rows[e.RowIndex].DataBoundItem != bsJBAK.Current))
+                return;
+            DataGridViewCellCancelEventArgs check = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex);
+            dataGridView1_RowValidating(dgvLista, check);
+            DataRowView row = (DataRowView)bsJBAK.Current;
+            bool uj = row.IsNew;
+            String hibak = String.Join("\r\n", dgvLista.Rows[e.RowIndex].Cells.Cast<DataGridViewCell>().Select(c => c.ErrorText).Where(h => h != ""));
+            if (hibak == "")
+                hibak = dgvLista.Rows[e.RowIndex].ErrorText;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (uj && row.IsNew)
+                    return;
+                if (uj && check.Cancel)
+                {
+                    row.Row.Delete();
+                    bsJBAK.ResetBindings(false);
+                    MessageBox.Show(this, hibak + "\r\n\r\nAz új sor nem került rögzítésre.", "Hibás sor", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                // A new record just put in the table shows twice in Mono's grid: the list is rebuilt.
+                if (uj)
+                    bsJBAK.ResetBindings(false);
+                int index = bsJBAK.IndexOf(row);
+                if (check.Cancel && (index >= 0) && (dgvLista.CurrentCell != null) && (dgvLista.CurrentCell.RowIndex != index))
+                {
+                    dgvLista.CurrentCell = dgvLista[e.ColumnIndex, index];
+                    monoCheckCurrentRow();
+                }
+            });
+        }
+
+        // Mono: the checks the grid's validation would make on the current row before the form
+        // tests it; a new row left empty is dropped, as the grid drops its untouched new row.
+        private void monoCheckCurrentRow()
+        {
+            if (!runningOnMono || (dgvLista.CurrentRow == null))
+                return;
+            DataRowView current = bsJBAK.Current as DataRowView;
+            if ((current != null) && current.IsNew && current.Row.IsNull("devizanem") && current.Row.IsNull("ralvirel_mertek"))
+                current.CancelEdit();
+            else
+                dataGridView1_RowValidating(dgvLista, new DataGridViewCellCancelEventArgs(0, dgvLista.CurrentRow.Index));
         }
 
         private void devizanemekToolStripMenuItem_Click(object sender, EventArgs e)

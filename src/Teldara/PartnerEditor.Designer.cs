@@ -178,7 +178,6 @@ namespace WelvaLin.UI.WinForms.Teldara {
             this.bsOrszag.AllowNew = false;
             this.bsOrszag.DataMember = "orszag";
             this.bsOrszag.DataSource = this.ralvirelDataSet;
-            this.bsOrszag.Sort = "nev";
             // 
             // MegseButton
             // 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using WelvaLin.UI.WinForms.Teldara.ralvirelDataSetTableAdapters;
+using WelvaLin.UI.WinForms.Teldara.utilities;
 
 namespace WelvaLin.UI.WinForms.Teldara {
     public partial class PartnerEditor : Form {
@@ -15,6 +16,8 @@ namespace WelvaLin.UI.WinForms.Teldara {
 
         public PartnerEditor() {
             InitializeComponent();
+            // Sorted here, not in the designer: Mono's BindingSource refuses Sort before EndInit.
+            this.bsOrszag.Sort = "nev";
         }
 
         public PartnerEditor(ralvirelDataSet dataset) : this() {

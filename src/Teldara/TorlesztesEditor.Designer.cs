@@ -820,6 +820,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             // ttIdoszakok
             // 
             this.ttIdoszakok.AutomaticDelay = 0;
+            this.ttIdoszakok.AutoPopDelay = 32767;
             this.ttIdoszakok.ShowAlways = true;
             this.ttIdoszakok.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
             this.ttIdoszakok.ToolTipTitle = "Időszakok";

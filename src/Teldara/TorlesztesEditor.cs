@@ -277,11 +277,38 @@ namespace WelvaLin.UI.WinForms.Teldara
         /// </summary>
         public TorlesztesEditor(ralvirelDataSet dataset) : this()
         {
+            // Under Mono a binding source over a relation connected while its parent was still
+            // initializing lists the parent's rows; setting the relation again connects it. Its
+            // controls wait until then.
+            bsTorlesztes.SuspendBinding();
+
             this.ralvirelDataSet = dataset;
 
             bsTartozas.DataSource = this.ralvirelDataSet;
             bsDevizanem.DataSource = this.ralvirelDataSet;
             bsPartner.DataSource = this.ralvirelDataSet;
+
+            bsTorlesztes.DataMember = "tartozastorlesztes";
+            bsTorlesztes.ResumeBinding();
+
+            txtBehajtas.DataBindings["Text"].Parse += ParseErtek;
+            txtRalvirel.DataBindings["Text"].Parse += ParseErtek;
+            txtToke.DataBindings["Text"].Parse += ParseErtek;
+        }
+
+        /// <summary>
+        /// The split fields show grouped amounts (NF_ERTEK, "15 000,00"), which Mono's binding
+        /// cannot read back and throws on. Read them with the culture's separators; text that is
+        /// no number counts as 0, as an empty field does.
+        /// </summary>
+        private void ParseErtek(object sender, ConvertEventArgs e)
+        {
+            double value;
+            if (!double.TryParse(e.Value as string, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out value))
+            {
+                value = 0;
+            }
+            e.Value = value;
         }
 
         #region AddNew()
@@ -296,6 +323,8 @@ namespace WelvaLin.UI.WinForms.Teldara
             editItem = (bsTorlesztes.AddNew() as System.Data.DataRowView).Row as ralvirelDataSet.torlesztesRow;
             editItem.tartozas_id = tartozas_id;
             editItem.idopont = DateTime.Now;
+            // Save looks for the first free sor over all the debt's repayments, this one included.
+            editItem.sor = 0;
             editItem.toke = 0;
             editItem.ralvirel = 0;
             editItem.vkoltseg = 0;
@@ -326,6 +355,9 @@ namespace WelvaLin.UI.WinForms.Teldara
         public TorlesztesEditor()
         {
             InitializeComponent();
+            // Mono closes a dialog as soon as a button sets its DialogResult, before the click
+            // runs, so Mégse would go through FormClosing's Save. Its click closes it instead.
+            MegseButton.DialogResult = DialogResult.None;
         }
         #endregion Constructors
 
@@ -619,6 +651,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         private void MegseButton_Click(object sender, EventArgs e)
         {
             Cancel();
+            Close();
         }
         #endregion cancel
 
@@ -712,7 +745,8 @@ namespace WelvaLin.UI.WinForms.Teldara
             string value = String.Join(Environment.NewLine, lines);
 
             // With a duration of int.MaxValue the tooltip stays open until MouseLeave hides it.
-            ttIdoszakok.Show(value, this.picIdoszakInfo, int.MaxValue);
+            // It opens below the icon: Mono puts it under the pointer, which is a MouseLeave.
+            ttIdoszakok.Show(value, this.picIdoszakInfo, 0, this.picIdoszakInfo.Height, int.MaxValue);
             ;
         }
 

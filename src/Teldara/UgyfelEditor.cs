@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using WelvaLin.UI.WinForms.Teldara.utilities;
 
 namespace WelvaLin.UI.WinForms.Teldara
 {
@@ -16,6 +17,8 @@ namespace WelvaLin.UI.WinForms.Teldara
         public UgyfelEditor()
         {
             InitializeComponent();
+            // Sorted here, not in the designer: Mono's BindingSource refuses Sort before EndInit.
+            bsOrszag.Sort = "nev";
         }
 
         public UgyfelEditor(ralvirelDataSet dataset) : this() { }

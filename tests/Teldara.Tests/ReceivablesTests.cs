@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -13,8 +14,9 @@ namespace Teldara.Tests
 {
     /// <summary>
     /// Issue 5: the debt editor, repayments and the search dialog, driven through the program's
-    /// own forms on Program.data_cache loaded from a test database. The company buyer pays the
-    /// base rate (10 %) + 8 %, so 18 % a year.
+    /// own forms on Program.data_cache loaded from a test database. HUF base rate 10 %; the
+    /// buyers are companies, so 18 % a year. A debt of 150000 due 60 days ago has 60 days of
+    /// interest (the day after the due date up to today): 150000 * 18 % * 60 / 365 = 4438.36.
     /// </summary>
     public class ReceivablesTests
     {
@@ -25,18 +27,19 @@ namespace Teldara.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
             var db = new TestDb();
             db.Scalar("INSERT INTO jbak (devizanem, ervenyes_tol, ervenyes_ig, ralvirel_mertek) VALUES ('HUF', ?, ?, 10)", Ma.AddYears(-2), Ma.AddYears(2));
-            db.Scalar("INSERT INTO partner (id, tipus, azonosito, nev) VALUES (2, 'C', '12345676241', 'O''Brien Kft.')");
+            db.Scalar("INSERT INTO partner (id, tipus, azonosito, nev) VALUES (2, 'C', '11111111241', 'O''Brien Kft.')");
             db.Scalar("INSERT INTO partner_cim (id, partner_id, sorszam, iranyitoszam, varos_nev, orszag_kod, cim) VALUES (2, 2, 1, '6720', 'Szeged', 'HU', 'Kárász u. 2.')");
             return db;
         }
 
         /// <summary>
-        /// A saved debt: issued 90 days ago, due 60 days ago, items 100000 and 50000, fee 15000.
+        /// A saved debt of items 100000 and 50000 and a fee of 15000, issued 30 days before its
+        /// due date (at 10:30).
         /// </summary>
-        private static int AddDebt(TestDb db, string szamlaszam)
+        private static int AddDebt(TestDb db, string szamlaszam, int vevo = 2, int esedekesNapja = -60)
         {
-            db.Scalar("INSERT INTO tartozas (ugyfel_id, vevo_id, vevo_cim_id, szamlaszam, kelt, esedekes, devizanem, vkoltseg, teljesitett) VALUES (1, 2, 2, ?, ?, ?, 'HUF', 15000, 0)",
-                szamlaszam, Ma.AddDays(-90), Ma.AddDays(-60));
+            db.Scalar("INSERT INTO tartozas (ugyfel_id, vevo_id, vevo_cim_id, szamlaszam, kelt, esedekes, devizanem, vkoltseg, teljesitett) VALUES (1, ?, ?, ?, ?, ?, 'HUF', 15000, 0)",
+                vevo, vevo, szamlaszam, Ma.AddDays(esedekesNapja - 30).AddHours(10.5), Ma.AddDays(esedekesNapja));
             int id = Convert.ToInt32(db.Scalar("SELECT MAX(id) FROM tartozas"));
             db.Scalar("INSERT INTO tartozas_tetel (tartozas_id, ertek) VALUES (?, 100000)", id);
             db.Scalar("INSERT INTO tartozas_tetel (tartozas_id, ertek) VALUES (?, 50000)", id);
@@ -44,7 +47,7 @@ namespace Teldara.Tests
         }
 
         /// <summary>
-        /// What Program's loading does for the reference tables, then the main form with its own
+        /// What Program's loading does for the tables used here, then the main form with its own
         /// load of the client's debts.
         /// </summary>
         private static RalvirelMain OpenMain()
@@ -62,7 +65,7 @@ namespace Teldara.Tests
             var main = new RalvirelMain(ds);
             main.Show();
             var grid = Get<DataGridView>(main, "gridTartozas");
-            for (int i = 0; i < 200 && grid.DataSource == null; i++)
+            for (int i = 0; i < 300 && grid.DataSource == null; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
@@ -80,42 +83,116 @@ namespace Teldara.Tests
             return form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
+        private static void Click(object form, string handler)
+        {
+            Call(form, handler, null, EventArgs.Empty);
+        }
+
         private static void Pump()
         {
             for (int i = 0; i < 5; i++) Application.DoEvents();
         }
 
+        private static double Amount(string text)
+        {
+            return double.Parse(text, NumberStyles.Any, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// The amount owed now by the main list's row of the invoice.
+        /// </summary>
         private static double Listed(RalvirelMain main, string szamlaszam)
         {
-            var grid = Get<DataGridView>(main, "gridTartozas");
-            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == szamlaszam);
+            var row = Get<DataGridView>(main, "gridTartozas").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == szamlaszam);
             return Math.Round(Convert.ToDouble(row.Cells["Ralvirel"].Value), 2);
         }
 
-        /// <summary>
-        /// The "Új tétel" button, then the value typed into the new row.
-        /// </summary>
-        private static void AddItem(TartozasEditor editor, double ertek)
+        private static string[] ListedInvoices(RalvirelMain main)
         {
-            Call(editor, "btnTetelUj_Click", null, EventArgs.Empty);
-            var grid = Get<DataGridView>(editor, "dgvTetelek");
-            grid.EditingControl.Text = ertek.ToString();
-            grid.EndEdit();
-            Get<BindingSource>(editor, "bsTartozasTetel").EndEdit();
+            return Get<DataGridView>(main, "gridTartozas").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).OrderBy(s => s).ToArray();
         }
 
         /// <summary>
-        /// 150000 at 18 % for 60 days (the day after the due date up to today) is 4438.36.
+        /// Types a value into the items grid's current cell and leaves it.
         /// </summary>
+        private static void TypeItem(TartozasEditor editor, int row, double ertek)
+        {
+            var grid = Get<DataGridView>(editor, "dgvTetelek");
+            grid.CurrentCell = grid[0, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = ertek.ToString();
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+        }
+
+        private static void AddItem(TartozasEditor editor, double ertek)
+        {
+            Click(editor, "btnTetelUj_Click");
+            TypeItem(editor, Get<DataGridView>(editor, "dgvTetelek").Rows.Count - 1, ertek);
+        }
+
+        private static TartozasEditor OpenEditor(TartozasEditor editor)
+        {
+            editor.Show();
+            Pump();
+            return editor;
+        }
+
+        /// <summary>
+        /// Runs act on the form of type T that a modal call opens, from inside its loop. A form
+        /// still open two seconds after the act (it failed) is hidden so the modal call
+        /// returns, and the act's exception is thrown at the end.
+        /// </summary>
+        private sealed class WhenShown<T> : IDisposable where T : Form
+        {
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            private T form;
+            private bool acting;
+            private int waited;
+            private Exception error;
+
+            public WhenShown(Action<T> act)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (acting) return;
+                    if (form == null)
+                    {
+                        form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                        if (form == null) return;
+                        acting = true;
+                        try { act(form); }
+                        catch (Exception ex) { error = ex; }
+                        acting = false;
+                    }
+                    else if (form.IsDisposed || !form.Visible)
+                    {
+                        timer.Stop();
+                    }
+                    else if (++waited > 40)
+                    {
+                        timer.Stop();
+                        error = error ?? new Exception(typeof(T).Name + " stayed open");
+                        form.Hide();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                if (error != null) throw error;
+            }
+        }
+
         [Fact]
         public void NewDebtWithTwoItemsIsListedWithItsInterest()
         {
             using (var db = Arrange())
             using (var main = OpenMain())
             {
-                var editor = new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId);
-                editor.Show();
-                Pump();
+                var editor = OpenEditor(new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId));
                 Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-1";
                 Get<DateTimePicker>(editor, "keltDateTimePicker").Value = Ma.AddDays(-90);
                 Get<DateTimePicker>(editor, "esedekesDateTimePicker").Value = Ma.AddDays(-60);
@@ -123,8 +200,6 @@ namespace Teldara.Tests
                 Get<ComboBox>(editor, "vevoComboBox").SelectedValue = 2;
                 AddItem(editor, 100000);
                 AddItem(editor, 50000);
-                foreach (DataRow r in Program.data_cache.tartozas_tetel.Rows) Console.WriteLine("DBG " + r.RowState + " " + (r.RowState == DataRowState.Deleted ? "" : r["tartozas_id"] + ":" + r["ertek"]));
-                Console.WriteLine("DBG grid " + Get<DataGridView>(editor, "dgvTetelek").Rows.Count);
                 using (var dialogs = new Dialogs(DialogResult.Yes))
                 {
                     editor.Close();
@@ -135,8 +210,314 @@ namespace Teldara.Tests
                 Assert.True(editor.IsDisposed);
                 Assert.Equal(154438.36, Listed(main, "SZ-1"));
                 Assert.Equal(2L, db.Scalar("SELECT COUNT(*) FROM tartozas_tetel tt JOIN tartozas t ON t.id = tt.tartozas_id WHERE t.szamlaszam = 'SZ-1' AND t.vevo_id = 2 AND t.vevo_cim_id = 2"));
-                Assert.Equal("O'Brien Kft.", Program.data_cache.tartozas.Single().vevo_nev);
+                Assert.Equal("Szeged", Program.data_cache.tartozas.Single().vevo_varos_nev);
             }
         }
+
+        /// <summary>
+        /// Opened from the main list as the program opens it (modal). 170000 for 60 days at
+        /// 18 % is 5030.14; with the fee 190030.14. The first debt is 169438.36.
+        /// </summary>
+        [Fact]
+        public void ChangedItemIsSavedAndCancelDiscardsTheNextChange()
+        {
+            using (var db = Arrange())
+            {
+                int id = AddDebt(db, "SZ-1");
+                using (var main = OpenMain())
+                {
+                    Assert.Equal(169438.36, Listed(main, "SZ-1"));
+                    using (new WhenShown<TartozasEditor>(editor =>
+                    {
+                        TypeItem(editor, 0, 120000);
+                        using (new Dialogs(DialogResult.Yes))
+                        {
+                            Get<Button>(editor, "SaveButton").PerformClick();
+                        }
+                    }))
+                    {
+                        Call(main, "ModifyTartozas");
+                    }
+                    Assert.Equal(190030.14, Listed(main, "SZ-1"));
+                    Assert.Equal(120000.0, db.Scalar("SELECT MAX(ertek) FROM tartozas_tetel"));
+
+                    var prompts = new Dialogs();
+                    using (prompts)
+                    using (new WhenShown<TartozasEditor>(editor =>
+                    {
+                        TypeItem(editor, 0, 999999);
+                        Get<ComboBox>(editor, "vevoComboBox").SelectedValue = 1;
+                        Get<Button>(editor, "MegseButton").PerformClick();
+                    }))
+                    {
+                        Call(main, "ModifyTartozas");
+                    }
+
+                    Assert.Empty(prompts.Texts);
+                    Assert.Equal(190030.14, Listed(main, "SZ-1"));
+                    Assert.Equal("O'Brien Kft.", Program.data_cache.tartozas.FindByid(id).vevo_nev);
+                    Assert.Equal(120000.0, db.Scalar("SELECT MAX(ertek) FROM tartozas_tetel"));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A total of 17000 pays the fee (15000) and 2000 of the 4438.36 interest. Owed after it:
+        /// 169438.36 - 17000 = 152438.36.
+        /// </summary>
+        [Fact]
+        public void RepaymentFromTheDebtEditorIsSplitAndLowersTheAmountOwed()
+        {
+            using (var db = Arrange())
+            {
+                int id = AddDebt(db, "SZ-1");
+                using (var main = OpenMain())
+                {
+                    var editor = OpenEditor(new TartozasEditor(Program.data_cache).Modify(id));
+                    var texts = new Dictionary<string, string>();
+                    List<RalvirelIdoszak> idoszakok = null;
+                    using (new WhenShown<TorlesztesEditor>(t =>
+                    {
+                        t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 17000.0);
+                        foreach (var name in new[] { "txtBehajtas", "txtRalvirel", "txtToke", "txtBehajtasElotte", "txtRalvirelElotte", "txtTokeElotte", "txtOsszesenUtana" })
+                        {
+                            texts[name] = Get<TextBox>(t, name).Text;
+                        }
+                        Call(t, "picIdoszakInfo_MouseEnter", null, EventArgs.Empty);
+                        Call(t, "picIdoszakInfo_MouseLeave", null, EventArgs.Empty);
+                        idoszakok = Program.data_cache.tartozas.FindByid(id).Gettartozas_tetelRows().SelectMany(i => i.Idoszakok).ToList();
+                        t.Close();
+                    }))
+                    {
+                        Click(editor, "btnTorlesztesUj_Click");
+                    }
+
+                    Assert.Equal(new[] { 15000, 2000, 0, 15000, 4438.36, 150000, 152438.36 },
+                        new[] { "txtBehajtas", "txtRalvirel", "txtToke", "txtBehajtasElotte", "txtRalvirelElotte", "txtTokeElotte", "txtOsszesenUtana" }.Select(n => Amount(texts[n])));
+                    Assert.All(idoszakok, i => Assert.Equal(Tuple.Create(Ma.AddDays(-59), Ma, 18.0), Tuple.Create(i.Tol, i.Ig, i.IgaziRalvirelMertek)));
+                    Assert.Equal(4438.36, Math.Round(idoszakok.Sum(i => i.Ralvirel), 2));
+
+                    using (new Dialogs(DialogResult.Yes))
+                    {
+                        editor.Close();
+                    }
+                    Pump();
+                    Assert.Equal(152438.36, Listed(main, "SZ-1"));
+                    Assert.Equal("1|0.0|2000.0|15000.0", db.Scalar("SELECT sor || '|' || toke || '|' || ralvirel || '|' || vkoltseg FROM torlesztes WHERE tartozas_id = ?", id));
+
+                    // Opened again and changed, Mégse leaves the repayment as it was.
+                    editor = OpenEditor(new TartozasEditor(Program.data_cache).Modify(id));
+                    using (new WhenShown<TorlesztesEditor>(t =>
+                    {
+                        t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 30000.0);
+                        Get<Button>(t, "MegseButton").PerformClick();
+                    }))
+                    {
+                        Click(editor, "btnTorlesztesMegnyitas_Click");
+                    }
+                    var torlesztes = Program.data_cache.torlesztes.Single();
+                    Assert.Equal(new[] { 15000, 2000, 0.0 }, new[] { torlesztes.vkoltseg, torlesztes.ralvirel, torlesztes.toke });
+                    Get<Button>(editor, "MegseButton").PerformClick();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Buyer name with an apostrophe and a due-date range: only the first debt (due 60 days
+        /// ago) is left; the dialog opens again with the same values.
+        /// </summary>
+        [Fact]
+        public void SearchByBuyerAndDueDateFiltersTheListAndKeepsTheValues()
+        {
+            using (var db = Arrange())
+            {
+                AddDebt(db, "SZ-1");
+                AddDebt(db, "SZ-2", 1, -10);
+                using (var main = OpenMain())
+                {
+                    using (new WhenShown<TartozasKereses>(k =>
+                    {
+                        Get<TextBox>(k, "txtVevoNev").Text = "O'B";
+                        Get<DateTimePicker>(k, "dtpEsedekesTol").Value = Ma.AddDays(-70);
+                        Get<DateTimePicker>(k, "dtpEsedekesTol").Checked = true;
+                        Get<DateTimePicker>(k, "dtpEsedekesIg").Value = Ma.AddDays(-50);
+                        Get<DateTimePicker>(k, "dtpEsedekesIg").Checked = true;
+                        Get<Button>(k, "OkButton").PerformClick();
+                    }))
+                    {
+                        Click(main, "mnuKereses_Click");
+                    }
+                    Assert.Equal(new[] { "SZ-1" }, ListedInvoices(main));
+
+                    string nev = null;
+                    DateTime? tol = null;
+                    using (new WhenShown<TartozasKereses>(k =>
+                    {
+                        nev = Get<TextBox>(k, "txtVevoNev").Text;
+                        var picker = Get<DateTimePicker>(k, "dtpEsedekesTol");
+                        tol = picker.Checked ? picker.Value.Date : (DateTime?)null;
+                        Get<Button>(k, "MegseButton").PerformClick();
+                    }))
+                    {
+                        Click(main, "mnuKereses_Click");
+                    }
+                    Assert.Equal("O'B", nev);
+                    Assert.Equal(Ma.AddDays(-70), tol);
+                    Assert.Equal(new[] { "SZ-1" }, ListedInvoices(main));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Empty fields are left out; text is a prefix (invoice number, currency) or is searched
+        /// anywhere in the buyer's name, wildcards match themselves; the last day of a range
+        /// counts whole (the first debt was issued at 10:30, 90 days ago).
+        /// </summary>
+        [Theory]
+        [InlineData("", "", "", "", "SZ-1,SZ-2")]
+        [InlineData("SZ-2", "", "", "", "SZ-2")]
+        [InlineData("", "kft", "", "", "SZ-1,SZ-2")]
+        [InlineData("", "%", "", "", "")]
+        [InlineData("", "", "HUF", "-90", "SZ-1")]
+        public void SearchFilterRules(string szamlaszam, string vevo, string devizanem, string keltIg, string expected)
+        {
+            using (var db = Arrange())
+            {
+                AddDebt(db, "SZ-1");
+                AddDebt(db, "SZ-2", 1, -10);
+                using (var main = OpenMain())
+                {
+                    var values = new Dictionary<string, string>
+                    {
+                        { "szamlaszam", szamlaszam }, { "vevo_nev", vevo }, { "devizanem", devizanem },
+                        { "kelt_tol", "" }, { "kelt_ig", keltIg == "" ? "" : Ma.AddDays(int.Parse(keltIg)).ToString("yyyy-MM-dd") },
+                        { "esedekes_tol", "" }, { "esedekes_ig", "" },
+                    };
+                    using (var kereses = new TartozasKereses(Program.data_cache).Setup(values))
+                    {
+                        Assert.Equal(values, kereses.Values);
+                        var view = new DataView(Program.data_cache.tartozas, kereses.GetFilterString(), "szamlaszam", DataViewRowState.CurrentRows);
+                        Assert.Equal(expected, string.Join(",", view.Cast<DataRowView>().Select(r => r["szamlaszam"])));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The fields the calculation needs are marked when missing and keep the editor open;
+        /// nothing is saved.
+        /// </summary>
+        [Theory]
+        [InlineData("szamlaszamTextBox")]
+        [InlineData("vevoComboBox")]
+        [InlineData("devizanemComboBox")]
+        public void DebtEditorMarksAMissingRequiredField(string missing)
+        {
+            using (var db = Arrange())
+            using (var main = OpenMain())
+            {
+                var editor = OpenEditor(new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId));
+                if (missing != "szamlaszamTextBox") Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-1";
+                if (missing != "vevoComboBox") Get<ComboBox>(editor, "vevoComboBox").SelectedValue = 2;
+                if (missing != "devizanemComboBox") Get<ComboBox>(editor, "devizanemComboBox").SelectedValue = "HUF";
+                using (new Dialogs(DialogResult.Yes))
+                {
+                    editor.Close();
+                }
+                Pump();
+
+                var errorProvider = Get<ErrorProvider>(editor, "errorProvider");
+                Assert.False(editor.IsDisposed);
+                Assert.Equal(new[] { missing }, new[] { "szamlaszamTextBox", "vevoComboBox", "devizanemComboBox" }
+                    .Where(n => errorProvider.GetError(Get<Control>(editor, n)) != ""));
+                Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM tartozas"));
+                Get<Button>(editor, "MegseButton").PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Cancelling a new debt takes it and its items out of the dataset and the list.
+        /// </summary>
+        [Fact]
+        public void CancelledNewDebtLeavesNothingBehind()
+        {
+            using (var db = Arrange())
+            using (var main = OpenMain())
+            {
+                var editor = OpenEditor(new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId));
+                Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-1";
+                AddItem(editor, 100000);
+                Get<Button>(editor, "MegseButton").PerformClick();
+                Pump();
+
+                Assert.True(editor.IsDisposed);
+                Assert.Equal(0, Program.data_cache.tartozas.Rows.Count + Program.data_cache.tartozas_tetel.Rows.Count);
+                Assert.Empty(ListedInvoices(main));
+            }
+        }
+
+        /// <summary>
+        /// Answering No to the save prompt discards the change and closes; Cancel keeps the
+        /// editor open with the change.
+        /// </summary>
+        [Theory]
+        [InlineData(DialogResult.No, true, 100000.0)]
+        [InlineData(DialogResult.Cancel, false, 120000.0)]
+        public void SavePromptAnswers(DialogResult answer, bool closed, double ertek)
+        {
+            using (var db = Arrange())
+            {
+                int id = AddDebt(db, "SZ-1");
+                using (var main = OpenMain())
+                {
+                    var editor = OpenEditor(new TartozasEditor(Program.data_cache).Modify(id));
+                    TypeItem(editor, 0, 120000);
+                    using (new Dialogs(answer))
+                    {
+                        editor.Close();
+                    }
+                    Pump();
+
+                    Assert.Equal(closed, editor.IsDisposed);
+                    Assert.Equal(ertek, Program.data_cache.tartozas.FindByid(id).Gettartozas_tetelRows().Max(t => t.ertek));
+                    Assert.Equal(100000.0, db.Scalar("SELECT MAX(ertek) FROM tartozas_tetel"));
+                    if (!closed) Get<Button>(editor, "MegseButton").PerformClick();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A total of 0, a date before the issue date and more principal than owed each keep
+        /// the repayment dialog open with the field marked; Mégse then drops the new repayment.
+        /// </summary>
+        [Theory]
+        [InlineData(0.0, false, "txtOsszesen")]
+        [InlineData(17000.0, true, "idopontDateTimePicker")]
+        [InlineData(200000.0, false, "txtToke")]
+        public void RepaymentDialogStaysOpenOnAnInvalidRepayment(double osszesen, bool keltElott, string field)
+        {
+            using (var db = Arrange())
+            {
+                int id = AddDebt(db, "SZ-1");
+                using (var main = OpenMain())
+                {
+                    var t = new TorlesztesEditor(Program.data_cache).AddNew(id);
+                    t.Show();
+                    Pump();
+                    if (keltElott) Get<DateTimePicker>(t, "idopontDateTimePicker").Value = Ma.AddDays(-91);
+                    t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, osszesen);
+                    t.Close();
+                    Pump();
+
+                    Assert.False(t.IsDisposed);
+                    Assert.NotEqual("", Get<ErrorProvider>(t, "errorProvider").GetError(Get<Control>(t, field)));
+                    Get<Button>(t, "MegseButton").PerformClick();
+                    Pump();
+                    Assert.True(t.IsDisposed);
+                    Assert.Equal(0, Program.data_cache.torlesztes.Count);
+                }
+            }
+        }
+
     }
 }
