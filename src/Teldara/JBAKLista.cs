@@ -68,7 +68,13 @@ namespace WelvaLin.UI.WinForms.Teldara
                 // Editing jumps to the grid's new-row placeholder. The catch absorbs the case
                 // where that cell cannot be made current. (Mono: the new record is added here.)
                 if (!dgvLista.AllowUserToAddRows)
+                {
+                    // A record still being added is put in the table first; it would show twice in
+                    // Mono's grid, so the list is rebuilt.
+                    bsJBAK.EndEdit();
+                    bsJBAK.ResetBindings(false);
                     bsJBAK.AddNew();
+                }
                 dgvLista.CurrentCell = this.dgvLista[0, dgvLista.AllowUserToAddRows ? this.dgvLista.NewRowIndex : dgvLista.Rows.Count - 1];
                 dgvLista.BeginEdit(true);
             }

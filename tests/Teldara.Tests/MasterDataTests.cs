@@ -75,22 +75,6 @@ namespace Teldara.Tests
         }
 
         /// <summary>
-        /// What committing the grid's new row leaves in the list's table. (Mono's grid cannot add a
-        /// bound row itself: its DataView raises ItemAdded twice and the grid's new-row handling
-        /// throws, see the issue note.)
-        /// </summary>
-        private static DataRow AddThrough(BindingSource bs, params object[] columnsAndValues)
-        {
-            var table = ((DataView)bs.List).Table;
-            var row = table.NewRow();
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-                row[(string)columnsAndValues[i]] = columnsAndValues[i + 1];
-            table.Rows.Add(row);
-            Pump();
-            return row;
-        }
-
-        /// <summary>
         /// Marks the current cell edited. Mono's grid never sets this flag itself (its
         /// NotifyCurrentCellDirty only repaints), so it is set the way an edit sets it on .NET.
         /// </summary>
@@ -182,19 +166,27 @@ namespace Teldara.Tests
         }
 
         /// <summary>
-        /// A USD rate is there already (an empty list leaves Mono's grid on its new row).
+        /// Rates typed into the rows Új adds: a third one overlapping the first is refused when its
+        /// row is left.
         /// </summary>
         [Fact]
         public void BaseRatesAddedEditedDeletedAndSavedOnClose()
         {
             using (var db = Arrange())
             {
-                db.Scalar("INSERT INTO jbak (devizanem, ervenyes_tol, ervenyes_ig, ralvirel_mertek) VALUES ('USD', '2026-01-01 00:00:00', '2026-12-31 00:00:00', 5.5)");
                 var form = Show(new JBAKLista(Load()));
                 var bs = Get<BindingSource>(form, "bsJBAK");
                 var grid = Get<DataGridView>(form, "dgvLista");
-                var elso = AddThrough(bs, "devizanem", "HUF", "ervenyes_tol", new DateTime(2026, 1, 1), "ervenyes_ig", new DateTime(2026, 6, 30), "ralvirel_mertek", 6.5);
-                var masodik = AddThrough(bs, "devizanem", "HUF", "ervenyes_tol", new DateTime(2026, 7, 1), "ervenyes_ig", new DateTime(2026, 12, 31), "ralvirel_mertek", 6.25);
+                var elso = NewRate(form, bs, "2026-01-01", "2026-06-30", 6.5);
+                var masodik = NewRate(form, bs, "2026-07-01", "2026-12-31", 6.25);
+                NewRate(form, bs, "2026-06-01", "2026-08-31", 9);
+                string uzenetek;
+                using (var dialogs = new Dialogs())
+                {
+                    grid.CurrentCell = grid[3, GridIndex(grid, elso)];
+                    for (int i = 0; i < 10; i++) { Pump(); Thread.Sleep(20); }
+                    uzenetek = dialogs.All;
+                }
                 grid.Rows[GridIndex(grid, elso)].Cells[3].Value = 7.0;
                 DeleteRow(form, grid, masodik);
                 using (new Dialogs())
@@ -202,13 +194,32 @@ namespace Teldara.Tests
                     form.Close();
                 }
 
+                Assert.Contains("A 2026. 06. 01. - 2026. 08. 31. időszakra már van HUF kamatmérték rögzítve!", uzenetek);
+                Assert.Contains("Az új sor nem került rögzítésre.", uzenetek);
                 Assert.True(form.IsDisposed);
                 var read = new ralvirelDataSet();
                 new jbakTableAdapter().Fill(read.jbak);
-                var rate = read.jbak.Single(r => r.devizanem == "HUF");
+                var rate = read.jbak.Single();
+                Assert.Equal("HUF", rate.devizanem);
                 Assert.Equal(new DateTime(2026, 6, 30), rate.ervenyes_ig);
                 Assert.Equal(7.0, rate.ralvirel_mertek);
             }
+        }
+
+        /// <summary>
+        /// Új, then the row's values as the grid's cells put them into the new record.
+        /// </summary>
+        private static DataRow NewRate(JBAKLista form, BindingSource bs, string tol, string ig, double mertek)
+        {
+            form.AddNew();
+            Pump();
+            Get<DataGridView>(form, "dgvLista").CancelEdit();
+            var uj = (DataRowView)bs.Current;
+            uj["devizanem"] = "HUF";
+            uj["ervenyes_tol"] = DateTime.Parse(tol, CultureInfo.InvariantCulture);
+            uj["ervenyes_ig"] = DateTime.Parse(ig, CultureInfo.InvariantCulture);
+            uj["ralvirel_mertek"] = mertek;
+            return uj.Row;
         }
 
         /// <summary>
@@ -293,7 +304,11 @@ namespace Teldara.Tests
                 var ds = Load();
                 var form = Show(new DevizanemLista(ds));
                 var grid = Get<DataGridView>(form, "dgvLista");
-                AddThrough(Get<BindingSource>(form, "bsDevizanem"), "kod", "GBP", "nev", "Angol font");
+                form.AddNew();
+                Pump();
+                grid.CancelEdit();
+                grid.CurrentRow.Cells[0].Value = "GBP";
+                grid.CurrentRow.Cells[1].Value = "Angol font";
                 grid.Rows[GridIndex(grid, ds.devizanem.Single(d => d.kod == "HUF"))].Cells[1].Value = "Forint";
                 DeleteRow(form, grid, ds.devizanem.Single(d => d.kod == "EUR"));
                 using (new Dialogs())
@@ -374,6 +389,35 @@ namespace Teldara.Tests
                 Assert.True(form.IsDisposed);
                 Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM devizanem WHERE kod = 'EUR'"));
                 Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM devizanem WHERE kod = 'USD'"));
+            }
+        }
+
+        /// <summary>
+        /// Új, and the new row left without a code: it is taken out again, with a message.
+        /// </summary>
+        [Fact]
+        public void NewCurrencyRowLeftWithoutCodeIsDropped()
+        {
+            using (var db = Arrange())
+            {
+                var ds = Load();
+                var form = Show(new DevizanemLista(ds));
+                var grid = Get<DataGridView>(form, "dgvLista");
+                form.AddNew();
+                Pump();
+                grid.CancelEdit();
+                grid.CurrentRow.Cells[1].Value = "Angol font";
+                using (var dialogs = new Dialogs())
+                {
+                    grid.CurrentCell = grid[0, 0];
+                    for (int i = 0; i < 10; i++) { Pump(); Thread.Sleep(20); }
+                    Assert.Contains("A devizanem kódjának megadása kötelező!", dialogs.All);
+                    Assert.Contains("Az új sor nem került rögzítésre.", dialogs.All);
+                }
+
+                Assert.Equal(new[] { "EUR", "HUF", "USD" }, ds.devizanem.Select(d => d.kod).OrderBy(k => k).ToArray());
+                Discard(form);
+                Assert.Equal(3L, db.Scalar("SELECT COUNT(*) FROM devizanem"));
             }
         }
 
