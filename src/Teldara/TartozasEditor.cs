@@ -16,7 +16,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         {
             InitializeComponent();
             // CancelButton gives Mégse the Cancel DialogResult, and Mono closes a dialog as soon
-            // as a button sets it, before the click runs; Mégse closes the form itself.
+            // as a button sets it, before the click runs; Mégse's click sets it instead.
             MegseButton.DialogResult = DialogResult.None;
         }
 
@@ -187,9 +187,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 
         private void TartozasEditor_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Under Mono a close arrives already called off when a field is invalid, even after
-            // Mégse; Save validates on its own.
-            e.Cancel = !this.cancel_edit && this.Save();
+            if (!this.cancel_edit) e.Cancel = this.Save();
             // Mono keeps the DialogResult of a close that was called off and would ask again.
             if (e.Cancel) this.DialogResult = DialogResult.None;
         }
@@ -207,7 +205,9 @@ namespace WelvaLin.UI.WinForms.Teldara
         private void MegseButton_Click(object sender, EventArgs e)
         {
             this.Cancel();
-            this.Close();
+            // Not Close(): under Mono it validates the fields first, and their bindings would
+            // write what they show back into the rows just rolled back.
+            this.DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>

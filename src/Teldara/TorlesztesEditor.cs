@@ -356,7 +356,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         {
             InitializeComponent();
             // Mono closes a dialog as soon as a button sets its DialogResult, before the click
-            // runs, so Mégse would go through FormClosing's Save. Its click closes it instead.
+            // runs, so Mégse would go through FormClosing's Save. Its click sets it instead.
             MegseButton.DialogResult = DialogResult.None;
         }
         #endregion Constructors
@@ -651,7 +651,9 @@ namespace WelvaLin.UI.WinForms.Teldara
         private void MegseButton_Click(object sender, EventArgs e)
         {
             Cancel();
-            Close();
+            // Not Close(): under Mono it validates every field first, and they read the
+            // repayment Cancel has just taken out.
+            DialogResult = DialogResult.Cancel;
         }
         #endregion cancel
 

@@ -18,9 +18,38 @@ namespace Teldara.Tests
     /// buyers are companies, so 18 % a year. A debt of 150000 due 60 days ago has 60 days of
     /// interest (the day after the due date up to today): 150000 * 18 % * 60 / 365 = 4438.36.
     /// </summary>
-    public class ReceivablesTests
+    public class ReceivablesTests : IDisposable
     {
         private static readonly DateTime Ma = DateTime.Today;
+
+        private readonly ThreadExceptionEventHandler onFormError;
+        private readonly System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 20000 };
+        private Exception formError;
+
+        /// <summary>
+        /// Mono shows an exception a form raises in a modal box, which would stop the test; it
+        /// is kept and thrown when the test ends. A test still in a dialog after 20 seconds has
+        /// its dialogs closed, so a fault fails it instead of stopping the run.
+        /// </summary>
+        public ReceivablesTests()
+        {
+            onFormError = (s, e) => formError = formError ?? e.Exception;
+            Application.ThreadException += onFormError;
+            watchdog.Tick += (s, e) =>
+            {
+                var dialogs = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
+                formError = formError ?? new Exception("Stuck in " + string.Join(", ", dialogs.Select(f => f.Text)));
+                dialogs.ForEach(f => f.Hide());
+            };
+            watchdog.Start();
+        }
+
+        public void Dispose()
+        {
+            watchdog.Dispose();
+            Application.ThreadException -= onFormError;
+            if (formError != null) throw formError;
+        }
 
         private static TestDb Arrange()
         {
@@ -131,6 +160,17 @@ namespace Teldara.Tests
             TypeItem(editor, Get<DataGridView>(editor, "dgvTetelek").Rows.Count - 1, ertek);
         }
 
+        /// <summary>
+        /// Tells whether the form has closed since; inside a modal form's loop it stays visible
+        /// until the loop gets control back.
+        /// </summary>
+        private static Func<bool> Closed(Form form)
+        {
+            bool closed = false;
+            form.FormClosed += (s, e) => closed = true;
+            return () => closed;
+        }
+
         private static TartozasEditor OpenEditor(TartozasEditor editor)
         {
             editor.Show();
@@ -215,8 +255,8 @@ namespace Teldara.Tests
         }
 
         /// <summary>
-        /// Opened from the main list as the program opens it (modal). 170000 for 60 days at
-        /// 18 % is 5030.14; with the fee 190030.14. The first debt is 169438.36.
+        /// Opened from the main list as the program opens it. 170000 for 60 days at 18 % is
+        /// 5030.14; with the fee 190030.14. The first debt is 169438.36.
         /// </summary>
         [Fact]
         public void ChangedItemIsSavedAndCancelDiscardsTheNextChange()
@@ -246,6 +286,7 @@ namespace Teldara.Tests
                     using (new WhenShown<TartozasEditor>(editor =>
                     {
                         TypeItem(editor, 0, 999999);
+                        Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-X";
                         Get<ComboBox>(editor, "vevoComboBox").SelectedValue = 1;
                         Get<Button>(editor, "MegseButton").PerformClick();
                     }))
@@ -255,7 +296,8 @@ namespace Teldara.Tests
 
                     Assert.Empty(prompts.Texts);
                     Assert.Equal(190030.14, Listed(main, "SZ-1"));
-                    Assert.Equal("O'Brien Kft.", Program.data_cache.tartozas.FindByid(id).vevo_nev);
+                    var tartozas = Program.data_cache.tartozas.FindByid(id);
+                    Assert.Equal("SZ-1|2|O'Brien Kft.", tartozas.szamlaszam + "|" + tartozas.vevo_id + "|" + tartozas.vevo_nev);
                     Assert.Equal(120000.0, db.Scalar("SELECT MAX(ertek) FROM tartozas_tetel"));
                 }
             }
@@ -263,7 +305,7 @@ namespace Teldara.Tests
 
         /// <summary>
         /// A total of 17000 pays the fee (15000) and 2000 of the 4438.36 interest. Owed after it:
-        /// 169438.36 - 17000 = 152438.36.
+        /// 169438.36 - 17000 = 152438.36. Opened again and changed, Mégse leaves it as it was.
         /// </summary>
         [Fact]
         public void RepaymentFromTheDebtEditorIsSplitAndLowersTheAmountOwed()
@@ -273,51 +315,60 @@ namespace Teldara.Tests
                 int id = AddDebt(db, "SZ-1");
                 using (var main = OpenMain())
                 {
-                    var editor = OpenEditor(new TartozasEditor(Program.data_cache).Modify(id));
                     var texts = new Dictionary<string, string>();
                     List<RalvirelIdoszak> idoszakok = null;
-                    using (new WhenShown<TorlesztesEditor>(t =>
+                    using (new WhenShown<TartozasEditor>(editor =>
                     {
-                        t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 17000.0);
-                        foreach (var name in new[] { "txtBehajtas", "txtRalvirel", "txtToke", "txtBehajtasElotte", "txtRalvirelElotte", "txtTokeElotte", "txtOsszesenUtana" })
+                        using (new WhenShown<TorlesztesEditor>(t =>
                         {
-                            texts[name] = Get<TextBox>(t, name).Text;
+                            t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 17000.0);
+                            foreach (var name in new[] { "txtBehajtas", "txtRalvirel", "txtToke", "txtBehajtasElotte", "txtRalvirelElotte", "txtTokeElotte", "txtOsszesenUtana" })
+                            {
+                                texts[name] = Get<TextBox>(t, name).Text;
+                            }
+                            Call(t, "picIdoszakInfo_MouseEnter", null, EventArgs.Empty);
+                            Call(t, "picIdoszakInfo_MouseLeave", null, EventArgs.Empty);
+                            idoszakok = Program.data_cache.tartozas.FindByid(id).Gettartozas_tetelRows().SelectMany(i => i.Idoszakok).ToList();
+                            Get<Button>(t, "SaveButton").PerformClick();
+                        }))
+                        {
+                            Click(editor, "btnTorlesztesUj_Click");
                         }
-                        Call(t, "picIdoszakInfo_MouseEnter", null, EventArgs.Empty);
-                        Call(t, "picIdoszakInfo_MouseLeave", null, EventArgs.Empty);
-                        idoszakok = Program.data_cache.tartozas.FindByid(id).Gettartozas_tetelRows().SelectMany(i => i.Idoszakok).ToList();
-                        t.Close();
+                        using (new Dialogs(DialogResult.Yes))
+                        {
+                            Get<Button>(editor, "SaveButton").PerformClick();
+                        }
                     }))
                     {
-                        Click(editor, "btnTorlesztesUj_Click");
+                        Call(main, "ModifyTartozas");
                     }
 
                     Assert.Equal(new[] { 15000, 2000, 0, 15000, 4438.36, 150000, 152438.36 },
                         new[] { "txtBehajtas", "txtRalvirel", "txtToke", "txtBehajtasElotte", "txtRalvirelElotte", "txtTokeElotte", "txtOsszesenUtana" }.Select(n => Amount(texts[n])));
                     Assert.All(idoszakok, i => Assert.Equal(Tuple.Create(Ma.AddDays(-59), Ma, 18.0), Tuple.Create(i.Tol, i.Ig, i.IgaziRalvirelMertek)));
                     Assert.Equal(4438.36, Math.Round(idoszakok.Sum(i => i.Ralvirel), 2));
-
-                    using (new Dialogs(DialogResult.Yes))
-                    {
-                        editor.Close();
-                    }
-                    Pump();
                     Assert.Equal(152438.36, Listed(main, "SZ-1"));
                     Assert.Equal("1|0.0|2000.0|15000.0", db.Scalar("SELECT sor || '|' || toke || '|' || ralvirel || '|' || vkoltseg FROM torlesztes WHERE tartozas_id = ?", id));
 
-                    // Opened again and changed, Mégse leaves the repayment as it was.
-                    editor = OpenEditor(new TartozasEditor(Program.data_cache).Modify(id));
-                    using (new WhenShown<TorlesztesEditor>(t =>
+                    double[] utana = null;
+                    using (new WhenShown<TartozasEditor>(editor =>
                     {
-                        t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 30000.0);
-                        Get<Button>(t, "MegseButton").PerformClick();
+                        using (new WhenShown<TorlesztesEditor>(t =>
+                        {
+                            t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 30000.0);
+                            Get<Button>(t, "MegseButton").PerformClick();
+                        }))
+                        {
+                            Click(editor, "btnTorlesztesMegnyitas_Click");
+                        }
+                        var torlesztes = Program.data_cache.torlesztes.Single();
+                        utana = new[] { torlesztes.vkoltseg, torlesztes.ralvirel, torlesztes.toke };
+                        Get<Button>(editor, "MegseButton").PerformClick();
                     }))
                     {
-                        Click(editor, "btnTorlesztesMegnyitas_Click");
+                        Call(main, "ModifyTartozas");
                     }
-                    var torlesztes = Program.data_cache.torlesztes.Single();
-                    Assert.Equal(new[] { 15000, 2000, 0.0 }, new[] { torlesztes.vkoltseg, torlesztes.ralvirel, torlesztes.toke });
-                    Get<Button>(editor, "MegseButton").PerformClick();
+                    Assert.Equal(new[] { 15000, 2000, 0.0 }, utana);
                 }
             }
         }
@@ -416,43 +467,60 @@ namespace Teldara.Tests
             using (var db = Arrange())
             using (var main = OpenMain())
             {
-                var editor = OpenEditor(new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId));
-                if (missing != "szamlaszamTextBox") Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-1";
-                if (missing != "vevoComboBox") Get<ComboBox>(editor, "vevoComboBox").SelectedValue = 2;
-                if (missing != "devizanemComboBox") Get<ComboBox>(editor, "devizanemComboBox").SelectedValue = "HUF";
-                using (new Dialogs(DialogResult.Yes))
+                bool open = false;
+                string[] marked = null;
+                using (new WhenShown<TartozasEditor>(editor =>
                 {
-                    editor.Close();
+                    if (missing != "szamlaszamTextBox") Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-1";
+                    if (missing != "vevoComboBox") Get<ComboBox>(editor, "vevoComboBox").SelectedValue = 2;
+                    if (missing != "devizanemComboBox") Get<ComboBox>(editor, "devizanemComboBox").SelectedValue = "HUF";
+                    var closed = Closed(editor);
+                    using (new Dialogs(DialogResult.Yes))
+                    {
+                        Get<Button>(editor, "SaveButton").PerformClick();
+                    }
+                    open = !closed();
+                    var errorProvider = Get<ErrorProvider>(editor, "errorProvider");
+                    marked = new[] { "szamlaszamTextBox", "vevoComboBox", "devizanemComboBox" }.Where(n => errorProvider.GetError(Get<Control>(editor, n)) != "").ToArray();
+                    Get<Button>(editor, "MegseButton").PerformClick();
+                }))
+                {
+                    new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId).ShowDialog();
                 }
-                Pump();
 
-                var errorProvider = Get<ErrorProvider>(editor, "errorProvider");
-                Assert.False(editor.IsDisposed);
-                Assert.Equal(new[] { missing }, new[] { "szamlaszamTextBox", "vevoComboBox", "devizanemComboBox" }
-                    .Where(n => errorProvider.GetError(Get<Control>(editor, n)) != ""));
+                Assert.True(open);
+                Assert.Equal(new[] { missing }, marked);
                 Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM tartozas"));
-                Get<Button>(editor, "MegseButton").PerformClick();
+                Assert.Empty(ListedInvoices(main));
             }
         }
 
         /// <summary>
-        /// Cancelling a new debt takes it and its items out of the dataset and the list.
+        /// Cancelling a new debt takes it and its items out of the dataset and the list, and
+        /// leaves the other debts as they were.
         /// </summary>
         [Fact]
         public void CancelledNewDebtLeavesNothingBehind()
         {
             using (var db = Arrange())
-            using (var main = OpenMain())
             {
-                var editor = OpenEditor(new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId));
-                Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-1";
-                AddItem(editor, 100000);
-                Get<Button>(editor, "MegseButton").PerformClick();
-                Pump();
+                int id = AddDebt(db, "SZ-9");
+                using (var main = OpenMain())
+                {
+                    using (new WhenShown<TartozasEditor>(editor =>
+                    {
+                        Get<TextBox>(editor, "szamlaszamTextBox").Text = "SZ-1";
+                        AddItem(editor, 100000);
+                        Get<Button>(editor, "MegseButton").PerformClick();
+                    }))
+                    {
+                        new TartozasEditor(Program.data_cache).AddNew(Program.UgyfelId).ShowDialog();
+                    }
 
-                Assert.True(editor.IsDisposed);
-                Assert.Equal(0, Program.data_cache.tartozas.Rows.Count + Program.data_cache.tartozas_tetel.Rows.Count);
-                Assert.Empty(ListedInvoices(main));
+                    Assert.Equal(new[] { "SZ-9" }, ListedInvoices(main));
+                    Assert.Equal(2, Program.data_cache.tartozas_tetel.Count);
+                    Assert.Equal("SZ-9", Program.data_cache.tartozas.FindByid(id).szamlaszam);
+                }
             }
         }
 
@@ -461,27 +529,36 @@ namespace Teldara.Tests
         /// editor open with the change.
         /// </summary>
         [Theory]
-        [InlineData(DialogResult.No, true, 100000.0)]
-        [InlineData(DialogResult.Cancel, false, 120000.0)]
-        public void SavePromptAnswers(DialogResult answer, bool closed, double ertek)
+        [InlineData(DialogResult.No, false, 100000.0)]
+        [InlineData(DialogResult.Cancel, true, 120000.0)]
+        public void SavePromptAnswers(DialogResult answer, bool open, double ertek)
         {
             using (var db = Arrange())
             {
                 int id = AddDebt(db, "SZ-1");
                 using (var main = OpenMain())
                 {
-                    var editor = OpenEditor(new TartozasEditor(Program.data_cache).Modify(id));
-                    TypeItem(editor, 0, 120000);
-                    using (new Dialogs(answer))
+                    bool visible = false;
+                    double value = 0;
+                    using (new WhenShown<TartozasEditor>(editor =>
                     {
-                        editor.Close();
+                        TypeItem(editor, 0, 120000);
+                        var closed = Closed(editor);
+                        using (new Dialogs(answer))
+                        {
+                            Get<Button>(editor, "SaveButton").PerformClick();
+                        }
+                        visible = !closed();
+                        value = Program.data_cache.tartozas.FindByid(id).Gettartozas_tetelRows().Max(t => t.ertek);
+                        if (visible) Get<Button>(editor, "MegseButton").PerformClick();
+                    }))
+                    {
+                        Call(main, "ModifyTartozas");
                     }
-                    Pump();
 
-                    Assert.Equal(closed, editor.IsDisposed);
-                    Assert.Equal(ertek, Program.data_cache.tartozas.FindByid(id).Gettartozas_tetelRows().Max(t => t.ertek));
+                    Assert.Equal(open, visible);
+                    Assert.Equal(ertek, value);
                     Assert.Equal(100000.0, db.Scalar("SELECT MAX(ertek) FROM tartozas_tetel"));
-                    if (!closed) Get<Button>(editor, "MegseButton").PerformClick();
                 }
             }
         }
@@ -501,23 +578,27 @@ namespace Teldara.Tests
                 int id = AddDebt(db, "SZ-1");
                 using (var main = OpenMain())
                 {
-                    var t = new TorlesztesEditor(Program.data_cache).AddNew(id);
-                    t.Show();
-                    Pump();
-                    if (keltElott) Get<DateTimePicker>(t, "idopontDateTimePicker").Value = Ma.AddDays(-91);
-                    t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, osszesen);
-                    t.Close();
-                    Pump();
+                    bool open = false;
+                    string error = null;
+                    using (new WhenShown<TorlesztesEditor>(t =>
+                    {
+                        if (keltElott) Get<DateTimePicker>(t, "idopontDateTimePicker").Value = Ma.AddDays(-91);
+                        t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, osszesen);
+                        var closed = Closed(t);
+                        Get<Button>(t, "SaveButton").PerformClick();
+                        open = !closed();
+                        error = Get<ErrorProvider>(t, "errorProvider").GetError(Get<Control>(t, field));
+                        Get<Button>(t, "MegseButton").PerformClick();
+                    }))
+                    {
+                        new TorlesztesEditor(Program.data_cache).AddNew(id).ShowDialog();
+                    }
 
-                    Assert.False(t.IsDisposed);
-                    Assert.NotEqual("", Get<ErrorProvider>(t, "errorProvider").GetError(Get<Control>(t, field)));
-                    Get<Button>(t, "MegseButton").PerformClick();
-                    Pump();
-                    Assert.True(t.IsDisposed);
+                    Assert.True(open);
+                    Assert.NotEqual("", error);
                     Assert.Equal(0, Program.data_cache.torlesztes.Count);
                 }
             }
         }
-
     }
 }
