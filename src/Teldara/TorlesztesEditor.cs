@@ -328,6 +328,9 @@ namespace WelvaLin.UI.WinForms.Teldara
             editItem.toke = 0;
             editItem.ralvirel = 0;
             editItem.vkoltseg = 0;
+            // Under Mono AddNew leaves the list on its first row, and EndEdit would end that
+            // row's edit instead of committing the new one, which is the list's last row.
+            bsTorlesztes.Position = bsTorlesztes.Count - 1;
             // Ending the edit commits the new row to the table, so its id can be read next.
             bsTorlesztes.EndEdit();
             editItemId = editItem.id;
@@ -651,8 +654,9 @@ namespace WelvaLin.UI.WinForms.Teldara
         private void MegseButton_Click(object sender, EventArgs e)
         {
             Cancel();
-            // Not Close(): under Mono it validates every field first, and they read the
-            // repayment Cancel has just taken out.
+            // The button carries no DialogResult (see the constructor), so the dialog is closed
+            // here, after Cancel. Not with Close(): under Mono that validates every field first,
+            // and they read the repayment Cancel has just taken out.
             DialogResult = DialogResult.Cancel;
         }
         #endregion cancel

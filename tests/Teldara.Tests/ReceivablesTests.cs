@@ -48,7 +48,7 @@ namespace Teldara.Tests
         {
             watchdog.Dispose();
             Application.ThreadException -= onFormError;
-            if (formError != null) throw formError;
+            if (formError != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(formError).Throw();
         }
 
         private static TestDb Arrange()
@@ -222,7 +222,7 @@ namespace Teldara.Tests
             public void Dispose()
             {
                 timer.Dispose();
-                if (error != null) throw error;
+                if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
             }
         }
 
@@ -565,7 +565,8 @@ namespace Teldara.Tests
 
         /// <summary>
         /// A total of 0, a date before the issue date and more principal than owed each keep
-        /// the repayment dialog open with the field marked; Mégse then drops the new repayment.
+        /// the repayment dialog open with the field marked; Mégse then drops the new repayment
+        /// and only that (the debt has an earlier one).
         /// </summary>
         [Theory]
         [InlineData(0.0, false, "txtOsszesen")]
@@ -576,6 +577,7 @@ namespace Teldara.Tests
             using (var db = Arrange())
             {
                 int id = AddDebt(db, "SZ-1");
+                db.Scalar("INSERT INTO torlesztes (tartozas_id, sor, idopont, toke, ralvirel, vkoltseg) VALUES (?, 1, ?, 0, 0, 1000)", id, Ma.AddDays(-5));
                 using (var main = OpenMain())
                 {
                     bool open = false;
@@ -596,7 +598,45 @@ namespace Teldara.Tests
 
                     Assert.True(open);
                     Assert.NotEqual("", error);
-                    Assert.Equal(0, Program.data_cache.torlesztes.Count);
+                    Assert.Equal("Unchanged", string.Join(",", Program.data_cache.torlesztes.Rows.Cast<DataRow>().Select(r => r.RowState)));
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// The repayment chosen in the debt editor's list is the one that opens.
+        /// </summary>
+        [Theory]
+        [InlineData(0, 1000.0)]
+        [InlineData(1, 2000.0)]
+        public void ChosenRepaymentOpens(int sor, double osszesen)
+        {
+            using (var db = Arrange())
+            {
+                int id = AddDebt(db, "SZ-1");
+                db.Scalar("INSERT INTO torlesztes (tartozas_id, sor, idopont, toke, ralvirel, vkoltseg) VALUES (?, 1, ?, 0, 0, 1000)", id, Ma.AddDays(-5));
+                db.Scalar("INSERT INTO torlesztes (tartozas_id, sor, idopont, toke, ralvirel, vkoltseg) VALUES (?, 2, ?, 0, 0, 2000)", id, Ma.AddDays(-2));
+                using (var main = OpenMain())
+                {
+                    string shown = null;
+                    using (new WhenShown<TartozasEditor>(editor =>
+                    {
+                        Get<BindingSource>(editor, "bsTorlesztes").Position = sor;
+                        using (new WhenShown<TorlesztesEditor>(t =>
+                        {
+                            shown = Get<TextBox>(t, "txtOsszesen").Text;
+                            Get<Button>(t, "MegseButton").PerformClick();
+                        }))
+                        {
+                            Click(editor, "btnTorlesztesMegnyitas_Click");
+                        }
+                        Get<Button>(editor, "MegseButton").PerformClick();
+                    }))
+                    {
+                        Call(main, "ModifyTartozas");
+                    }
+                    Assert.Equal(osszesen, Amount(shown));
                 }
             }
         }
