@@ -951,6 +951,7 @@ namespace WelvaLin.UI.WinForms.Teldara {
                 this.columnid.AutoIncrementStep = -1;
                 this.columnid.AllowDBNull = false;
                 this.columnid.Unique = true;
+                this.columnazonosito.DefaultValue = ((string)(""));
             }
 
             public partnerRow NewpartnerRow() {
