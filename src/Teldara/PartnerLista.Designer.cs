@@ -226,9 +226,9 @@ namespace WelvaLin.UI.WinForms.Teldara {
         private System.Windows.Forms.ToolStripContainer toolStripContainer1;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fÁJLToolStripMenuItem;
-        private System.Windows.Forms.DataGridView dgvLista;
-        private ralvirelDataSet ralvirelDataSet;
-        private System.Windows.Forms.BindingSource bsPartner;
+        protected System.Windows.Forms.DataGridView dgvLista;
+        protected ralvirelDataSet ralvirelDataSet;
+        protected System.Windows.Forms.BindingSource bsPartner;
         private System.Windows.Forms.ToolStripMenuItem újToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem megnyitásToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;

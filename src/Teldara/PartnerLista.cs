@@ -23,11 +23,11 @@ namespace WelvaLin.UI.WinForms.Teldara
             // and drops it when the DataSource changes.
             bsPartner.Sort = "nev";
         }
-        public void AddNew()
+        public virtual void AddNew()
         {
             new PartnerEditor(this.ralvirelDataSet).AddNew(Program.UgyfelId).ShowDialog(this);
         }
-        public void Modify()
+        public virtual void Modify()
         {
             if (bsPartner.Current == null)
                 return;
