@@ -10,6 +10,7 @@ namespace WelvaLin.UI.WinForms.Teldara
     public partial class JBAKLista : Form
     {
         private static readonly bool runningOnMono = Type.GetType("Mono.Runtime") != null;
+        private bool visszalepes = false;
 
         public JBAKLista()
         {
@@ -248,7 +249,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         // every move, within a row too, so what to do is decided once the move is done.
         private void dgvLista_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
-            if ((bsJBAK.Current == null) || (e.RowIndex < 0) || (e.RowIndex >= dgvLista.Rows.Count) || (dgvLista.Rows[e.RowIndex].DataBoundItem != bsJBAK.Current))
+            if (visszalepes || (bsJBAK.Current == null) || (e.RowIndex < 0) || (e.RowIndex >= dgvLista.Rows.Count) || (dgvLista.Rows[e.RowIndex].DataBoundItem != bsJBAK.Current))
                 return;
             DataGridViewCellCancelEventArgs check = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex);
             dataGridView1_RowValidating(dgvLista, check);
@@ -274,7 +275,11 @@ namespace WelvaLin.UI.WinForms.Teldara
                 int index = bsJBAK.IndexOf(row);
                 if (check.Cancel && (index >= 0) && (dgvLista.CurrentCell != null) && (dgvLista.CurrentCell.RowIndex != index))
                 {
+                    // The row passed through on the way back is not checked: an unsaved rate it
+                    // overlaps would send the cell back to it, and so on for ever.
+                    visszalepes = true;
                     dgvLista.CurrentCell = dgvLista[e.ColumnIndex, index];
+                    visszalepes = false;
                     monoCheckCurrentRow();
                 }
             });

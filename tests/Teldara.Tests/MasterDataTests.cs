@@ -207,6 +207,49 @@ namespace Teldara.Tests
         }
 
         /// <summary>
+        /// Two unsaved rates made to overlap, then the other one made current: the edited row
+        /// becomes current again with its error (the rows once sent the cell back and forth for
+        /// ever, so the queued work is run a bounded number of times); the date fixed, both are saved on close.
+        /// </summary>
+        [Fact]
+        public void UnsavedRatesMadeToOverlapLeaveTheEditedRowCurrent()
+        {
+            using (var db = Arrange())
+            {
+                db.Scalar("INSERT INTO jbak (devizanem, ervenyes_tol, ervenyes_ig, ralvirel_mertek) VALUES ('HUF', '2028-01-01 00:00:00', '2028-12-31 00:00:00', 5)");
+                var form = Show(new JBAKLista(Load()));
+                var bs = Get<BindingSource>(form, "bsJBAK");
+                var grid = Get<DataGridView>(form, "dgvLista");
+                var elso = NewRate(form, bs, "2029-01-01", "2029-06-30", 3);
+                var masodik = NewRate(form, bs, "2029-07-01", "2029-12-31", 3);
+                grid.CurrentCell = grid[3, 0];
+                Pump();
+                grid.CurrentCell = grid[1, GridIndex(grid, masodik)];
+                Pump();
+                grid.CurrentCell.Value = new DateTime(2029, 6, 1);
+
+                // Mono's DoEvents runs until nothing is queued: past 50 row leaves the form's check is
+                // taken off the grid, so a back-and-forth ends.
+                int leaves = 0;
+                var check = (DataGridViewCellEventHandler)Delegate.CreateDelegate(typeof(DataGridViewCellEventHandler), form, "dgvLista_RowLeave");
+                grid.RowLeave += (s, e) => { if (++leaves == 50) grid.RowLeave -= check; };
+                grid.CurrentCell = grid[1, GridIndex(grid, elso)];
+                for (int i = 0; i < 10; i++) { Pump(); Thread.Sleep(20); }
+
+                Assert.True(leaves < 50, "the cell went back and forth between the rows");
+                Assert.Equal(GridIndex(grid, masodik), grid.CurrentCell.RowIndex);
+                Assert.Equal("A 2029. 06. 01. - 2029. 12. 31. időszakra már van HUF kamatmérték rögzítve!", grid.CurrentRow.ErrorText);
+                Assert.Equal("", grid.Rows[GridIndex(grid, elso)].ErrorText);
+                grid.CurrentCell.Value = new DateTime(2029, 7, 1);
+                using (new Dialogs())
+                {
+                    form.Close();
+                }
+                Assert.Equal(3L, db.Scalar("SELECT COUNT(*) FROM jbak"));
+            }
+        }
+
+        /// <summary>
         /// Új, then the row's values as the grid's cells put them into the new record.
         /// </summary>
         private static DataRow NewRate(JBAKLista form, BindingSource bs, string tol, string ig, double mertek)
