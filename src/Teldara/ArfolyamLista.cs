@@ -248,6 +248,7 @@ namespace WelvaLin.UI.WinForms.Teldara
       UseWaitCursor = true;
       DevizanemLista f = new DevizanemLista(ralvirelDataSet);
       f.ShowDialog(this);
+      f.Dispose();
       UseWaitCursor = false;
     }
 

@@ -304,6 +304,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             this.UseWaitCursor = true;
             DevizanemLista form = new DevizanemLista(this.ralvirelDataSet);
             form.ShowDialog(this);
+            form.Dispose();
             this.UseWaitCursor = false;
         }
 
@@ -360,8 +361,9 @@ namespace WelvaLin.UI.WinForms.Teldara
                 return;
             if (e.ColumnIndex != 3)
                 return;
-            // Removing the percent sign lets text shown with the column's "##0.00 %" format be
-            // typed back and still parse.
+            // Removing the percent sign lets text shown with the column's format be typed back and
+            // still parse. The format's percent sign is a literal: it shows the stored value as it
+            // is, not multiplied by 100.
             String value0 = e.Value.ToString().Replace('%', ' ');
             try
             {

@@ -91,11 +91,12 @@ namespace WelvaLin.UI.WinForms.Teldara {
             try {
                 this.taManager.UpdateAllCustom(this.ralvirelDataSet);
                 // The shared cache is refreshed only after the database write succeeds; on an
-                // exception neither is changed by this step and the dialog still closes.
+                // exception neither is changed by this step and the dialog stays open.
                 Program.data_cache.partner.Merge(this.ralvirelDataSet.partner);
             } catch (Exception e) {
                 MessageBox.Show(this, "Hiba történt az adatok mentése közben:"
                     + "\r\n\r\n" + e.Message, "Hiba", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return true;
             }
 
             return false;
@@ -161,10 +162,10 @@ namespace WelvaLin.UI.WinForms.Teldara {
                 }
             }
             // Létezik már ilyen a törzsben?
-            int sum = Program.data_cache.partner.Where(i => i.azonosito.Equals(idTextBox.Text, StringComparison.InvariantCultureIgnoreCase)).Count();
-            // A new partner must not match any cached entry; an edited one already appears once in
-            // the cache under its stored value, so only a second match counts as a duplicate.
-            if ((this.addnew && sum > 0) || (!this.addnew && sum > 1)) {
+            // The edited partner's own cached copy is left out by its id, so any match is another
+            // partner's.
+            int sum = Program.data_cache.partner.Where(i => i.id != this.editItem.id && i.azonosito.Equals(idTextBox.Text, StringComparison.InvariantCultureIgnoreCase)).Count();
+            if (sum > 0) {
                 this.ShowError(sender, "Az azonosító már létezik a törzsben!");
                 e.Cancel = true;
                 return;

@@ -362,56 +362,67 @@ namespace WelvaLin.UI.WinForms.Teldara
 		CreateUserDb();
 	  }
 	  var connString = Properties.Settings.Default.Store;
-	  using (OleDbConnection tgt = new OleDbConnection(connString))
+	  try
 	  {
-		tgt.Open();
-		var cmd = tgt.CreateCommand();
-		foreach (var tableName in dataTables)
+		using (OleDbConnection tgt = new OleDbConnection(connString))
 		{
-		  var tgtColumns = new List<string>();
-		  cmd.CommandText = "SELECT TOP 1 * FROM [" + tableName + "];";
-		  using (var r = cmd.ExecuteReader())
+		  tgt.Open();
+		  var cmd = tgt.CreateCommand();
+		  foreach (var tableName in dataTables)
 		  {
-			foreach (DataRow col in r.GetSchemaTable().Rows)
-			{
-			  tgtColumns.Add((string)col[0]);
-			}
-		  }
-		  var srcColumns = new List<string>();
-		  // Access syntax [path].[table] reads from another database file through the open
-		  // connection. A table absent from the backup is skipped.
-		  cmd.CommandText = "SELECT TOP 1 * FROM [" + backup_path + "].[" + tableName + "];";
-		  try
-		  {
+			var tgtColumns = new List<string>();
+			cmd.CommandText = "SELECT TOP 1 * FROM [" + tableName + "];";
 			using (var r = cmd.ExecuteReader())
 			{
 			  foreach (DataRow col in r.GetSchemaTable().Rows)
 			  {
-				srcColumns.Add((string)col[0]);
+				tgtColumns.Add((string)col[0]);
 			  }
 			}
-		  }
-		  catch { continue; }
+			var srcColumns = new List<string>();
+			// Access syntax [path].[table] reads from another database file through the open
+			// connection. A table absent from the backup is skipped.
+			cmd.CommandText = "SELECT TOP 1 * FROM [" + backup_path + "].[" + tableName + "];";
+			try
+			{
+			  using (var r = cmd.ExecuteReader())
+			  {
+				foreach (DataRow col in r.GetSchemaTable().Rows)
+				{
+				  srcColumns.Add((string)col[0]);
+				}
+			  }
+			}
+			catch { continue; }
 
-		  // Only columns present in both versions are copied; new columns take their defaults and
-		  // dropped ones are lost. Example: target a,b,c and backup a,b,d give [a], [b].
-		  var stc = tgtColumns.Intersect(srcColumns).ToList();
-		  var column_alias = "[" + String.Join(",", stc).Replace(",", "], [") + "]";
+			// Only columns present in both versions are copied; new columns take their defaults and
+			// dropped ones are lost. Example: target a,b,c and backup a,b,d give [a], [b].
+			var stc = tgtColumns.Intersect(srcColumns).ToList();
+			var column_alias = "[" + String.Join(",", stc).Replace(",", "], [") + "]";
 
-		  // Custom handling runs first; when it returns false the table falls through to the plain
-		  // column copy.
-		  if (customUpdate.FirstOrDefault(t => t.Equals(tableName)) != null && CustomUpdate(tgt, backup_path, tableName, srcColumns, tgtColumns))
-		  {
-			// csináltunk egy egyedi frissítést
-		  }
-		  else if (codeTables.FirstOrDefault(t => t.Equals(tableName)) != null)
-		  {
-			cmd.CommandText = "DELETE FROM [" + tableName + "]";
-			cmd.ExecuteNonQuery();
-			cmd.CommandText = "INSERT INTO [" + tableName + "] (" + column_alias + ") SELECT " + column_alias + " FROM [" + backup_path + "].[" + tableName + "]";
-			cmd.ExecuteNonQuery();
+			// Custom handling runs first; when it returns false the table falls through to the plain
+			// column copy.
+			if (customUpdate.FirstOrDefault(t => t.Equals(tableName)) != null && CustomUpdate(tgt, backup_path, tableName, srcColumns, tgtColumns))
+			{
+			  // csináltunk egy egyedi frissítést
+			}
+			else if (codeTables.FirstOrDefault(t => t.Equals(tableName)) != null)
+			{
+			  cmd.CommandText = "DELETE FROM [" + tableName + "]";
+			  cmd.ExecuteNonQuery();
+			  cmd.CommandText = "INSERT INTO [" + tableName + "] (" + column_alias + ") SELECT " + column_alias + " FROM [" + backup_path + "].[" + tableName + "]";
+			  cmd.ExecuteNonQuery();
+			}
 		  }
 		}
+	  }
+	  catch
+	  {
+		// A failed copy puts the user's database back, so the data stays in use and the next
+		// start tries the upgrade again.
+		File.Delete(UserDbFilePath);
+		File.Move(backup_path, UserDbFilePath);
+		throw;
 	  }
 	}
 

@@ -81,6 +81,12 @@ namespace WelvaLin.UI.WinForms.Teldara
         /// </summary>
         private void LoadDataCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A failed fill is shown, and the grid is not bound to the partly loaded tables.
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, "Hiba történt az adatok betöltése közben:\r\n\r\n" + e.Error.Message, "Hiba", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             Program.RalvirelSzamitas.Enable();
             this.bsTartozas.ResetBindings(false);
             this.gridTartozas.DataSource = this.bsTartozas;

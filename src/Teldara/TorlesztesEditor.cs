@@ -493,7 +493,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         #region mégseToolStripMenuItem_Click
         private void mégseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Close();
+            MegseButton_Click(sender, e);
         }
         #endregion mégseToolStripMenuItem_Click
 

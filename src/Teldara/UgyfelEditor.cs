@@ -104,9 +104,10 @@ namespace WelvaLin.UI.WinForms.Teldara
             }
             catch (Exception ex)
             {
-                // On a failed write the error is only shown, and false is still returned, so the
-                // dialog closes.
+                // On a failed write the error is shown and the dialog stays open, so the edits are
+                // not lost.
                 MessageBox.Show(this, "Hiba történt az adatok mentése közben:\r\n\r\n" + ex.Message, "Hiba", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return true;
             }
             return false;
         }

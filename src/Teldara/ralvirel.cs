@@ -363,40 +363,46 @@ namespace WelvaLin.UI.WinForms.Teldara
 
             this.running = true;
 
-            var torlesztesek = tartozas.GettorlesztesRows();
-            var tetelek = tartozas.Gettartozas_tetelRows();
-            var utolsoTorlesztes = idopont;
-
-            if (torlesztesek.Length > 0)
-                utolsoTorlesztes = tartozas.GettorlesztesRows().Max(t => t.idopont.Date);
-
-            // Interest always runs at least up to Idopont, even when every repayment is earlier.
-            // Example: last payment on the 10th, Idopont the 20th, so the end is the 20th.
-            if (utolsoTorlesztes.Date < idopont.Date)
-                utolsoTorlesztes = idopont.Date;
-
-            foreach (var tetel in tetelek)
+            // The flag is cleared even when the calculation throws, so later runs are not skipped.
+            try
             {
-                // Interest starts the day after the due date.
-                this.FuttatTetel(tetel, tartozas.esedekes.AddDays(1), utolsoTorlesztes);
-            }
+                var torlesztesek = tartozas.GettorlesztesRows();
+                var tetelek = tartozas.Gettartozas_tetelRows();
+                var utolsoTorlesztes = idopont;
 
-            foreach (var torlesztes in torlesztesek)
+                if (torlesztesek.Length > 0)
+                    utolsoTorlesztes = tartozas.GettorlesztesRows().Max(t => t.idopont.Date);
+
+                // Interest always runs at least up to Idopont, even when every repayment is earlier.
+                // Example: last payment on the 10th, Idopont the 20th, so the end is the 20th.
+                if (utolsoTorlesztes.Date < idopont.Date)
+                    utolsoTorlesztes = idopont.Date;
+
+                foreach (var tetel in tetelek)
+                {
+                    // Interest starts the day after the due date.
+                    this.FuttatTetel(tetel, tartozas.esedekes.AddDays(1), utolsoTorlesztes);
+                }
+
+                foreach (var torlesztes in torlesztesek)
+                {
+                    // The excluded repayment is still applied with zero amounts, so its date still
+                    // splits the periods while its sums are ignored.
+                    if (torlesztes == exclude)
+                        this.Torleszt(torlesztes, torlesztes.idopont.Date, 0, 0, 0);
+                    else
+                        this.Torleszt(torlesztes);
+                }
+
+                // These assignments trigger the change handlers, which return early while running is
+                // still true.
+                tartozas.ossz_koveteles_most = tartozas.OsszesKoveteles;
+                tartozas.ossz_torlesztes_most = tartozas.OsszesTorlesztes;
+            }
+            finally
             {
-                // The excluded repayment is still applied with zero amounts, so its date still
-                // splits the periods while its sums are ignored.
-                if (torlesztes == exclude)
-                    this.Torleszt(torlesztes, torlesztes.idopont.Date, 0, 0, 0);
-                else
-                    this.Torleszt(torlesztes);
+                this.running = false;
             }
-
-            // These assignments trigger the change handlers, which return early while running is
-            // still true.
-            tartozas.ossz_koveteles_most = tartozas.OsszesKoveteles;
-            tartozas.ossz_torlesztes_most = tartozas.OsszesTorlesztes;
-
-            this.running = false;
         }
 
         /// <summary>
@@ -417,22 +423,27 @@ namespace WelvaLin.UI.WinForms.Teldara
 
             this.running = true;
 
-            var torlesztesek = tartozas.GettorlesztesRows();
-            var tetelek = tartozas.Gettartozas_tetelRows();
-            var utolsoTorlesztes = ig;
-
-            foreach (var tetel in tetelek)
+            try
             {
-                this.FuttatTetel(tetel, tartozas.esedekes.AddDays(1), utolsoTorlesztes);
-                this.TetelIdopontMetszet(tetel, tol);
-            }
+                var torlesztesek = tartozas.GettorlesztesRows();
+                var tetelek = tartozas.Gettartozas_tetelRows();
+                var utolsoTorlesztes = ig;
 
-            foreach (var torlesztes in torlesztesek)
+                foreach (var tetel in tetelek)
+                {
+                    this.FuttatTetel(tetel, tartozas.esedekes.AddDays(1), utolsoTorlesztes);
+                    this.TetelIdopontMetszet(tetel, tol);
+                }
+
+                foreach (var torlesztes in torlesztesek)
+                {
+                    this.Torleszt(torlesztes);
+                }
+            }
+            finally
             {
-                this.Torleszt(torlesztes);
+                this.running = false;
             }
-
-            this.running = false;
         }
 
         public void FuttatTorlesztes(ralvirelDataSet.torlesztesRow torlesztes)
@@ -471,6 +482,9 @@ namespace WelvaLin.UI.WinForms.Teldara
             tetel.Idoszakok.Remove(i);
             // SzetvagEx cuts the day before ekkor, so the second half starts exactly on ekkor.
             var inters = i.SzetvagEx(ekkor.Date);
+            // The period that followed the split one opens from the new second half.
+            var iv = tetel.Idoszakok.FirstOrDefault(n => n.Elozo == i);
+            if (iv != null) iv.Elozo = inters[1];
             tetel.Idoszakok.UnionWith(inters);
         }
 

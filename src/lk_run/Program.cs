@@ -43,8 +43,9 @@ namespace lk_run {
 					run32(exe_path, sys_path_x86);
 				}
 			} else {
-				// The provider failed at this width, so the build of the other width is started.
-				if (Environment.Is64BitProcess) {
+				// The provider failed at this width, so the build of the other width is started; a
+				// 32-bit Windows has only the 32-bit build to start.
+				if (Environment.Is64BitProcess || !Environment.Is64BitOperatingSystem) {
 					run32(exe_path, sys_path_x86);
 				} else {
 					run64(exe_path, sys_path_x64);

@@ -108,6 +108,32 @@ namespace Teldara.Tests
             }
         }
 
+        /// <summary>
+        /// A debt whose calculation throws (its repayment has no collection-cost amount, as an
+        /// upgraded older database leaves it) does not stop the next debt's: 20000 at 6 % for the
+        /// 61 days from 03-01 is 200.55.
+        /// </summary>
+        [Fact]
+        public void DebtWhoseCalculationFailsDoesNotStopTheNext()
+        {
+            var ds = new ralvirelDataSet();
+            AddJbak(ds, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), 6);
+            var magan = AddPartner(ds, "M", "Kiss Anna");
+            var a = AddTartozas(ds, magan, "A-1", 0);
+            AddTetel(ds, a, 10000);
+            var tr = ds.torlesztes.NewtorlesztesRow();
+            tr.tartozas_id = a.id; tr.sor = 1; tr.idopont = new DateTime(2026, 4, 10); tr.toke = 1000; tr.ralvirel = 0;
+            ds.torlesztes.AddtorlesztesRow(tr);
+            var b = AddTartozas(ds, magan, "B-1", 0);
+            AddTetel(ds, b, 20000);
+            var szamitas = new RalvirelSzamitas(ds) { Idopont = new DateTime(2026, 4, 30) };
+
+            Assert.ThrowsAny<Exception>(() => szamitas.Futtat(a));
+            szamitas.Futtat(b);
+
+            Assert.Equal(20200.55, b.ossz_koveteles_most, 2);
+        }
+
         [Fact]
         public void NewPartnerLandsInPartnerAndPartnerCim()
         {

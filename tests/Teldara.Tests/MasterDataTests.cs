@@ -534,6 +534,58 @@ namespace Teldara.Tests
             }
         }
 
+        /// <summary>
+        /// An edited buyer given the number of another partner (the client) is refused.
+        /// </summary>
+        [Fact]
+        public void EditedBuyerGivenAnotherPartnersNumberKeepsTheEditorOpen()
+        {
+            using (var db = Arrange())
+            {
+                db.Scalar("INSERT INTO partner (id, tipus, azonosito, nev) VALUES (2, 'C', '11223346242', 'Vevo Kft.')");
+                db.Scalar("INSERT INTO partner_cim (id, partner_id, sorszam, iranyitoszam, varos_nev, orszag_kod, cim) VALUES (2, 2, 1, '6720', 'Szeged', 'HU', 'Kárász u. 2.')");
+                Load();
+                var editor = Show(new PartnerEditor(Program.data_cache).Modify(2));
+                Get<TextBox>(editor, "idTextBox").Text = "12345676241";
+                using (new Dialogs(DialogResult.Yes))
+                {
+                    editor.Close();
+                }
+
+                Assert.False(editor.IsDisposed);
+                Assert.Equal("Az azonosító már létezik a törzsben!", Get<ErrorProvider>(editor, "errorProvider").GetError(Get<Control>(editor, "idTextBox")));
+                Assert.Equal("11223346242", db.Scalar("SELECT azonosito FROM partner WHERE id = 2"));
+                Discard(editor);
+            }
+        }
+
+        /// <summary>
+        /// A save the database refuses (the user database is gone) is reported, and the buyer or
+        /// client editor stays open with the edit.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void FailedSaveKeepsTheEditorOpen(bool ugyfel)
+        {
+            using (var db = Arrange())
+            {
+                Load();
+                var editor = Show(ugyfel ? (Form)new UgyfelEditor(Program.data_cache).Modify(1) : new PartnerEditor(Program.data_cache).Modify(1));
+                Get<TextBox>(editor, "nevTextBox").Text = "Minta Bt.";
+                WelvaLin.UI.WinForms.Teldara.Properties.Settings.Default["Store"] = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + db.Path + ".gone";
+                using (var dialogs = new Dialogs(DialogResult.Yes))
+                {
+                    editor.Close();
+                    Assert.Contains("Hiba történt az adatok mentése közben", dialogs.All);
+                }
+
+                Assert.False(editor.IsDisposed);
+                Assert.Equal("Minta Bt.", Get<TextBox>(editor, "nevTextBox").Text);
+                Discard(editor);
+            }
+        }
+
         [Fact]
         public void ClientAddedAndEditedShowsInTheListAndTheDatabase()
         {

@@ -305,7 +305,8 @@ namespace Teldara.Tests
 
         /// <summary>
         /// A total of 17000 pays the fee (15000) and 2000 of the 4438.36 interest. Owed after it:
-        /// 169438.36 - 17000 = 152438.36. Opened again and changed, Mégse leaves it as it was.
+        /// 169438.36 - 17000 = 152438.36. Opened again and changed, Mégse (the button or the
+        /// menu item) leaves it as it was.
         /// </summary>
         [Fact]
         public void RepaymentFromTheDebtEditorIsSplitAndLowersTheAmountOwed()
@@ -350,25 +351,28 @@ namespace Teldara.Tests
                     Assert.Equal(152438.36, Listed(main, "SZ-1"));
                     Assert.Equal("1|0.0|2000.0|15000.0", db.Scalar("SELECT sor || '|' || toke || '|' || ralvirel || '|' || vkoltseg FROM torlesztes WHERE tartozas_id = ?", id));
 
-                    double[] utana = null;
-                    using (new WhenShown<TartozasEditor>(editor =>
+                    foreach (var megse in new Action<TorlesztesEditor>[] { t => Get<Button>(t, "MegseButton").PerformClick(), t => Click(t, "mégseToolStripMenuItem_Click") })
                     {
-                        using (new WhenShown<TorlesztesEditor>(t =>
+                        double[] utana = null;
+                        using (new WhenShown<TartozasEditor>(editor =>
                         {
-                            t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 30000.0);
-                            Get<Button>(t, "MegseButton").PerformClick();
+                            using (new WhenShown<TorlesztesEditor>(t =>
+                            {
+                                t.GetType().GetProperty("Osszesen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, 30000.0);
+                                megse(t);
+                            }))
+                            {
+                                Click(editor, "btnTorlesztesMegnyitas_Click");
+                            }
+                            var torlesztes = Program.data_cache.torlesztes.Single();
+                            utana = new[] { torlesztes.vkoltseg, torlesztes.ralvirel, torlesztes.toke };
+                            Get<Button>(editor, "MegseButton").PerformClick();
                         }))
                         {
-                            Click(editor, "btnTorlesztesMegnyitas_Click");
+                            Call(main, "ModifyTartozas");
                         }
-                        var torlesztes = Program.data_cache.torlesztes.Single();
-                        utana = new[] { torlesztes.vkoltseg, torlesztes.ralvirel, torlesztes.toke };
-                        Get<Button>(editor, "MegseButton").PerformClick();
-                    }))
-                    {
-                        Call(main, "ModifyTartozas");
+                        Assert.Equal(new[] { 15000, 2000, 0.0 }, utana);
                     }
-                    Assert.Equal(new[] { 15000, 2000, 0.0 }, utana);
                 }
             }
         }

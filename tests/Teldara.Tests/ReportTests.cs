@@ -211,6 +211,30 @@ namespace Teldara.Tests
             }
         }
 
+        /// <summary>
+        /// With the base rate in two parts (to 05-31 and from 06-01), May and June: A-1 owes 50000
+        /// after its repayment on 04-10 in both, 31 days at 14 % = 594.52 and 30 days = 575.34.
+        /// </summary>
+        [Fact]
+        public void FeladasReportCarriesTheRepaidPrincipalIntoTheNextBaseRate()
+        {
+            using (var db = new TestDb())
+            using (var feladas = new Feladas())
+            {
+                var ds = Load(db, new DateTime(2026, 6, 30));
+                var jbak = ds.jbak.Single();
+                jbak.ervenyes_ig = new DateTime(2026, 5, 31);
+                var junius = ds.jbak.NewjbakRow();
+                junius.devizanem = "HUF"; junius.ervenyes_tol = new DateTime(2026, 6, 1); junius.ervenyes_ig = new DateTime(2026, 12, 31); junius.ralvirel_mertek = 6;
+                ds.jbak.AddjbakRow(junius);
+                Period(feladas, new DateTime(2026, 5, 1), new DateTime(2026, 6, 30));
+                List<string> labels;
+                var rh = Open(() => Invoke(feladas, "OkButton_Click", null, EventArgs.Empty), out labels);
+
+                Assert.Equal(594.52 + 575.34, Rows<FeladasSor>(rh, "Követelések").Single(s => s.Szamlaszam == "A-1").Ralvirel, 2);
+            }
+        }
+
         [Fact]
         public void FeladasReportOfAPeriodWithoutDebtsIsEmpty()
         {

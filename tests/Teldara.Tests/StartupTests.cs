@@ -149,6 +149,28 @@ namespace Teldara.Tests
             Assert.Equal(2, Directory.GetFiles(UserDir, "*.accdb").Length);
         }
 
+        /// <summary>
+        /// An upgrade whose copy fails (the older currency table holds a code twice, which the
+        /// schema's key refuses) ends in an error and leaves the user's database in its place,
+        /// so the next start tries again.
+        /// </summary>
+        [Fact]
+        public void FailedUpgradeKeepsTheUserDatabase()
+        {
+            FreshStart();
+            Directory.CreateDirectory(UserDir);
+            File.Copy(SchemaDb, UserDb);
+            Sql(UserDb, "UPDATE settings SET val = '0' WHERE key = 'version'; "
+                + "CREATE TABLE d2 (kod VARCHAR(3), nev VARCHAR(50)); INSERT INTO d2 SELECT * FROM devizanem; INSERT INTO d2 VALUES ('HUF', 'Forint'); "
+                + "DROP TABLE devizanem; ALTER TABLE d2 RENAME TO devizanem;");
+
+            Program.TestConnection();
+
+            Assert.Equal(ApplicationState.Error, Program.State);
+            Assert.Equal("0", Scalar(UserDb, "SELECT val FROM settings WHERE key = 'version'"));
+            Assert.Single(Directory.GetFiles(UserDir, "*.accdb"));
+        }
+
         [Fact]
         public void MissingSchemaEndsInAnErrorNotAHang()
         {
@@ -199,6 +221,26 @@ namespace Teldara.Tests
                     search.Text = "x";
                     search.Text = text;
                     Assert.Equal(expected, ((BindingSource)Field(main, "bsTartozas")).Count);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A table the main window cannot read: the error is shown and the list is not bound to
+        /// the debts read without their items.
+        /// </summary>
+        [Fact]
+        public void FailedLoadOfTheDebtsIsShown()
+        {
+            using (var db = new TestDb())
+            {
+                AddDebts(db, 1);
+                db.Scalar("ALTER TABLE tartozas_tetel RENAME TO tartozas_tetel_x");
+                using (var dialogs = new Dialogs())
+                using (var main = OpenMain())
+                {
+                    Assert.Contains("Hiba történt az adatok betöltése közben", dialogs.All);
+                    Assert.Null(((DataGridView)Field(main, "gridTartozas")).DataSource);
                 }
             }
         }
