@@ -180,6 +180,8 @@ namespace WelvaLin.UI.WinForms.Teldara
             {
                 MessageBox.Show(this, "Hiba történt az adatok mentése közben:"
                     + "\r\n\r\n" + e.Message, "Hiba", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The dialog stays open with the edits, as the partner editors do.
+                return true;
             }
 
             return false;

@@ -568,6 +568,43 @@ namespace Teldara.Tests
         }
 
         /// <summary>
+        /// A save the database refuses (the user database is gone) is reported and keeps the
+        /// editor open.
+        /// </summary>
+        [Fact]
+        public void FailedSaveKeepsTheDebtEditorOpen()
+        {
+            using (var db = Arrange())
+            {
+                AddDebt(db, "SZ-1");
+                using (var main = OpenMain())
+                {
+                    bool visible = false;
+                    string uzenetek = null;
+                    using (new WhenShown<TartozasEditor>(editor =>
+                    {
+                        TypeItem(editor, 0, 120000);
+                        WelvaLin.UI.WinForms.Teldara.Properties.Settings.Default["Store"] = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + db.Path + ".gone";
+                        var closed = Closed(editor);
+                        using (var dialogs = new Dialogs(DialogResult.Yes))
+                        {
+                            Get<Button>(editor, "SaveButton").PerformClick();
+                            uzenetek = dialogs.All;
+                        }
+                        visible = !closed();
+                        if (visible) Get<Button>(editor, "MegseButton").PerformClick();
+                    }))
+                    {
+                        Call(main, "ModifyTartozas");
+                    }
+
+                    Assert.Contains("Hiba történt az adatok mentése közben", uzenetek);
+                    Assert.True(visible);
+                }
+            }
+        }
+
+        /// <summary>
         /// A total of 0, a date before the issue date and more principal than owed each keep
         /// the repayment dialog open with the field marked; Mégse then drops the new repayment
         /// and only that (the debt has an earlier one).
