@@ -346,7 +346,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 
 	/// <summary>
 	/// Moves the user database to a backup named by a new GUID, copies a fresh schema in its place,
-	/// then copies data back from the backup. The backup file is kept.
+	/// then copies data back from the backup. The backup file is kept; a failed copy moves it back.
 	/// </summary>
 	private static void UpdateDatabase()
 	{
