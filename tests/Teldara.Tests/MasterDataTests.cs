@@ -573,7 +573,7 @@ namespace Teldara.Tests
                 Load();
                 var editor = Show(ugyfel ? (Form)new UgyfelEditor(Program.data_cache).Modify(1) : new PartnerEditor(Program.data_cache).Modify(1));
                 Get<TextBox>(editor, "nevTextBox").Text = "Minta Bt.";
-                WelvaLin.UI.WinForms.Teldara.Properties.Settings.Default["Store"] = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + db.Path + ".gone";
+                System.IO.File.Delete(db.Path);
                 using (var dialogs = new Dialogs(DialogResult.Yes))
                 {
                     editor.Close();

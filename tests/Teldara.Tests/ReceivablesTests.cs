@@ -584,7 +584,7 @@ namespace Teldara.Tests
                     using (new WhenShown<TartozasEditor>(editor =>
                     {
                         TypeItem(editor, 0, 120000);
-                        WelvaLin.UI.WinForms.Teldara.Properties.Settings.Default["Store"] = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + db.Path + ".gone";
+                        System.IO.File.Delete(db.Path);
                         var closed = Closed(editor);
                         using (var dialogs = new Dialogs(DialogResult.Yes))
                         {
