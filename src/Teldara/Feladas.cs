@@ -11,9 +11,9 @@ namespace WelvaLin.UI.WinForms.Teldara
         {
             InitializeComponent();
             // Az előző hónap az alapértelmezett időszak.
-            var ho = DateTime.Today.AddDays(1 - DateTime.Today.Day);
-            dtpTol.Value = ho.AddMonths(-1);
-            dtpIg.Value = ho.AddDays(-1);
+            var honapEleje = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            dtpTol.Value = honapEleje.AddMonths(-1);
+            dtpIg.Value = honapEleje.AddDays(-1);
         }
 
         /// <summary>

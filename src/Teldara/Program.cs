@@ -294,8 +294,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 	  get
 	  {
 		var user_path = Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
-		var product_path = Path.Combine(user_path, "TeldaraRalvirel");
-		return product_path;
+		return Path.Combine(user_path, "TeldaraRalvirel");
 	  }
 	}
 
@@ -397,8 +396,8 @@ namespace WelvaLin.UI.WinForms.Teldara
 
 			// Only columns present in both versions are copied; new columns take their defaults and
 			// dropped ones are lost. Example: target a,b,c and backup a,b,d give [a], [b].
-			var stc = tgtColumns.Intersect(srcColumns).ToList();
-			var column_alias = "[" + String.Join(",", stc).Replace(",", "], [") + "]";
+			var commonColumns = tgtColumns.Intersect(srcColumns).ToList();
+			var column_list = "[" + String.Join(",", commonColumns).Replace(",", "], [") + "]";
 
 			// Custom handling runs first; when it returns false the table falls through to the plain
 			// column copy.
@@ -410,7 +409,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 			{
 			  cmd.CommandText = "DELETE FROM [" + tableName + "]";
 			  cmd.ExecuteNonQuery();
-			  cmd.CommandText = "INSERT INTO [" + tableName + "] (" + column_alias + ") SELECT " + column_alias + " FROM [" + backup_path + "].[" + tableName + "]";
+			  cmd.CommandText = "INSERT INTO [" + tableName + "] (" + column_list + ") SELECT " + column_list + " FROM [" + backup_path + "].[" + tableName + "]";
 			  cmd.ExecuteNonQuery();
 			}
 		  }

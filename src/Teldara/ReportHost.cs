@@ -123,14 +123,14 @@ namespace WelvaLin.UI.WinForms.Teldara
         }
         #endregion report type-dependent init
         
-        public static ReportHost BehajtasReport(IList<ralvirelDataSet.tartozasRow> bs, DateTime tol, DateTime ig)
+        public static ReportHost BehajtasReport(IList<ralvirelDataSet.tartozasRow> tartozasok, DateTime tol, DateTime ig)
         {
             var rh = new ReportHost();
-            rh._behajtasReport(bs, tol, ig);
+            rh.Behajtas(tartozasok, tol, ig);
             return rh;
         }
 
-        private void _behajtasReport(IList<ralvirelDataSet.tartozasRow> bs, DateTime tol, DateTime ig)
+        private void Behajtas(IList<ralvirelDataSet.tartozasRow> tartozasok, DateTime tol, DateTime ig)
         {
             reportViewer1.LocalReport.ReportPath = @".\reports\Behajtas.rdlc";
             reportViewer1.LocalReport.DisplayName = "Behajtási költségátalány feladás";
@@ -143,7 +143,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             Text = reportViewer1.LocalReport.DisplayName;
 
             reportViewer1.LocalReport.DataSources.Clear();
-            reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("Behajtas", bs));
+            reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("Behajtas", tartozasok));
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         private double _torlesztettToke;
 
         /// <summary>
-        /// Kezdõ dátum.
+        /// Kezdő dátum.
         /// </summary>
         public DateTime Tol { get; set; }
 
@@ -42,20 +42,20 @@ namespace WelvaLin.UI.WinForms.Teldara
         {
             get
             {
-                double citalt = this.Mertek + this.MertekDelta;
-                double mk = 0;
+                double igaziMertek = this.Mertek + this.MertekDelta;
+                double tetelMertek = 0;
                 if (!tartozasTetel.Isralvirel_mertekNull())
                 {
                     if (!this.EzCeg && tartozasTetel.ralvirel_mertek > 0)
                         return tartozasTetel.ralvirel_mertek;
 
-                    mk = tartozasTetel.ralvirel_mertek;
+                    tetelMertek = tartozasTetel.ralvirel_mertek;
                 }
 
-                if (citalt < mk)
-                    citalt = mk;
+                if (igaziMertek < tetelMertek)
+                    igaziMertek = tetelMertek;
 
-                return citalt;
+                return igaziMertek;
             }
         }
 
@@ -299,13 +299,13 @@ namespace WelvaLin.UI.WinForms.Teldara
             this.dataset = dataset;
         }
 
-        private void tartozas_tartozasRowChanging(object sender, ralvirelDataSet.tartozasRowChangeEvent e)
+        private void tartozas_tartozasRowChanged(object sender, ralvirelDataSet.tartozasRowChangeEvent e)
         {
             if (!this.enabled) return;
             this.Futtat(e.Row);
         }
 
-        private void tartozas_tetel_tartozas_tetelRowChanging(object sender, ralvirelDataSet.tartozas_tetelRowChangeEvent e)
+        private void tartozas_tetel_tartozas_tetelRowChanged(object sender, ralvirelDataSet.tartozas_tetelRowChangeEvent e)
         {
             if (!this.enabled) return;
             ralvirelDataSet.tartozasRow tartozas = e.Row.tartozasRow;
@@ -314,7 +314,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             this.Futtat(tartozas);
         }
 
-        private void torlesztes_torlesztesRowChanging(object sender, ralvirelDataSet.torlesztesRowChangeEvent e)
+        private void torlesztes_torlesztesRowChanged(object sender, ralvirelDataSet.torlesztesRowChangeEvent e)
         {
             if (!this.enabled) return;
             ralvirelDataSet.tartozasRow tartozas = e.Row.tartozasRow;
@@ -328,18 +328,18 @@ namespace WelvaLin.UI.WinForms.Teldara
         /// </summary>
         public void Enable()
         {
-            this.dataset.tartozas.tartozasRowChanged += new ralvirelDataSet.tartozasRowChangeEventHandler(tartozas_tartozasRowChanging);
-            this.dataset.tartozas_tetel.tartozas_tetelRowChanged += new ralvirelDataSet.tartozas_tetelRowChangeEventHandler(tartozas_tetel_tartozas_tetelRowChanging);
-            this.dataset.torlesztes.torlesztesRowChanged += new ralvirelDataSet.torlesztesRowChangeEventHandler(torlesztes_torlesztesRowChanging);
+            this.dataset.tartozas.tartozasRowChanged += new ralvirelDataSet.tartozasRowChangeEventHandler(tartozas_tartozasRowChanged);
+            this.dataset.tartozas_tetel.tartozas_tetelRowChanged += new ralvirelDataSet.tartozas_tetelRowChangeEventHandler(tartozas_tetel_tartozas_tetelRowChanged);
+            this.dataset.torlesztes.torlesztesRowChanged += new ralvirelDataSet.torlesztesRowChangeEventHandler(torlesztes_torlesztesRowChanged);
             this.enabled = true;
         }
 
         public void Disable()
         {
             this.enabled = false;
-            this.dataset.tartozas.tartozasRowChanged -= new ralvirelDataSet.tartozasRowChangeEventHandler(tartozas_tartozasRowChanging);
-            this.dataset.tartozas_tetel.tartozas_tetelRowChanged -= new ralvirelDataSet.tartozas_tetelRowChangeEventHandler(tartozas_tetel_tartozas_tetelRowChanging);
-            this.dataset.torlesztes.torlesztesRowChanged -= new ralvirelDataSet.torlesztesRowChangeEventHandler(torlesztes_torlesztesRowChanging);
+            this.dataset.tartozas.tartozasRowChanged -= new ralvirelDataSet.tartozasRowChangeEventHandler(tartozas_tartozasRowChanged);
+            this.dataset.tartozas_tetel.tartozas_tetelRowChanged -= new ralvirelDataSet.tartozas_tetelRowChangeEventHandler(tartozas_tetel_tartozas_tetelRowChanged);
+            this.dataset.torlesztes.torlesztesRowChanged -= new ralvirelDataSet.torlesztesRowChangeEventHandler(torlesztes_torlesztesRowChanged);
         }
 
         /// <summary>
@@ -427,11 +427,10 @@ namespace WelvaLin.UI.WinForms.Teldara
             {
                 var torlesztesek = tartozas.GettorlesztesRows();
                 var tetelek = tartozas.Gettartozas_tetelRows();
-                var utolsoTorlesztes = ig;
 
                 foreach (var tetel in tetelek)
                 {
-                    this.FuttatTetel(tetel, tartozas.esedekes.AddDays(1), utolsoTorlesztes);
+                    this.FuttatTetel(tetel, tartozas.esedekes.AddDays(1), ig);
                     this.TetelIdopontMetszet(tetel, tol);
                 }
 
@@ -470,21 +469,21 @@ namespace WelvaLin.UI.WinForms.Teldara
         private void TetelIdopontMetszet(ralvirelDataSet.tartozas_tetelRow tetel, DateTime ekkor)
         {
             // SingleOrDefault throws if periods overlap on ekkor.
-            var i = tetel.Idoszakok.Where(i1 => i1.Tol.Date <= ekkor.Date && i1.Ig.Date >= ekkor.Date).SingleOrDefault();
+            var idoszak = tetel.Idoszakok.Where(n => n.Tol.Date <= ekkor.Date && n.Ig.Date >= ekkor.Date).SingleOrDefault();
 
-            if (i == null)
+            if (idoszak == null)
                 return;
 
             // A period already starting on ekkor needs no split.
-            if (i.Tol.Date == ekkor.Date)
+            if (idoszak.Tol.Date == ekkor.Date)
                 return;
 
-            tetel.Idoszakok.Remove(i);
+            tetel.Idoszakok.Remove(idoszak);
             // SzetvagEx cuts the day before ekkor, so the second half starts exactly on ekkor.
-            var inters = i.SzetvagEx(ekkor.Date);
+            var inters = idoszak.SzetvagEx(ekkor.Date);
             // The period that followed the split one opens from the new second half.
-            var iv = tetel.Idoszakok.FirstOrDefault(n => n.Elozo == i);
-            if (iv != null) iv.Elozo = inters[1];
+            var kovetkezo = tetel.Idoszakok.FirstOrDefault(n => n.Elozo == idoszak);
+            if (kovetkezo != null) kovetkezo.Elozo = inters[1];
             tetel.Idoszakok.UnionWith(inters);
         }
 
@@ -500,16 +499,16 @@ namespace WelvaLin.UI.WinForms.Teldara
             {
                 for (int i = 0; i < tetel.Idoszakok.Count; i++)
                 {
-                    var id = tetel.Idoszakok.ElementAt(i);
+                    var idoszak = tetel.Idoszakok.ElementAt(i);
                     // A payment falling inside a period splits it; one on its last day is booked
                     // on it directly. Only the first matching period of each item takes the
                     // payment.
-                    if (ekkor.Date >= id.Tol.Date)
+                    if (ekkor.Date >= idoszak.Tol.Date)
                     {
-                        if (ekkor.Date < id.Ig.Date)
+                        if (ekkor.Date < idoszak.Ig.Date)
                         {
-                            tetel.Idoszakok.Remove(id);
-                            var inters = id.Szetvag(ekkor.Date);
+                            tetel.Idoszakok.Remove(idoszak);
+                            var inters = idoszak.Szetvag(ekkor.Date);
                             // The first half of the split ends on the payment day, so the payment
                             // is booked there and the second half starts the next day with the
                             // reduced balance.
@@ -517,15 +516,15 @@ namespace WelvaLin.UI.WinForms.Teldara
                             // After removing the split period, the element now at index i is the
                             // one that followed it; its chain must point at the new second half,
                             // not the removed period.
-                            var iv = tetel.Idoszakok.ElementAtOrDefault(i);
-                            if (iv != null) iv.Elozo = inters[1];
+                            var kovetkezo = tetel.Idoszakok.ElementAtOrDefault(i);
+                            if (kovetkezo != null) kovetkezo.Elozo = inters[1];
                             tetel.Idoszakok.UnionWith(inters);
                             break;
                         }
                     }
-                    if (ekkor.Date == id.Ig.Date)
+                    if (ekkor.Date == idoszak.Ig.Date)
                     {
-                        id.Torleszt(ref ralvirel, ref toke);
+                        idoszak.Torleszt(ref ralvirel, ref toke);
                         break;
                     }
                 }

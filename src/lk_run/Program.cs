@@ -11,7 +11,7 @@ namespace lk_run {
 		/// </summary>
 		[STAThread]
 		static void Main() {
-			bool bitness = false;
+			bool provider_ok = false;
 			string exe_path = Path.GetDirectoryName(Application.ExecutablePath);
 			string sys_path_x64 = "System32";
 			string sys_path_x86 = "System32";
@@ -25,18 +25,18 @@ namespace lk_run {
 			mdbConnBuilder.DataSource = Path.Combine(exe_path, @"db\schema.accdb");
 
 			// Opening succeeds only if the ACE provider is registered at this process's bitness;
-			// any exception, including a missing database file, leaves bitness false.
+			// any exception, including a missing database file, leaves provider_ok false.
 			try {
 				using (OleDbConnection conn = new OleDbConnection(mdbConnBuilder.ConnectionString)) {
 					conn.Open();
 					conn.Close();
 				}
-				bitness = true;
+				provider_ok = true;
 			}
 			catch {
 			}
 
-			if (bitness) {
+			if (provider_ok) {
 				if (Environment.Is64BitProcess) {
 					run64(exe_path, sys_path_x64);
 				} else {
