@@ -173,7 +173,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             this.gridTartozas.Size = new System.Drawing.Size(883, 457);
             this.gridTartozas.TabIndex = 0;
             this.gridTartozas.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.gridTartozas_RowsAdded);
-            this.gridTartozas.DoubleClick += new System.EventHandler(this.tartozasListaDataGridView_DoubleClick);
+            this.gridTartozas.DoubleClick += new System.EventHandler(this.gridTartozas_DoubleClick);
             // 
             // dataGridViewTextBoxColumn1
             // 

@@ -123,14 +123,14 @@ namespace WelvaLin.UI.WinForms.Teldara
                 return;
             }
 
-            ralvirelDataSet.tartozasRow data = (this.bsTartozas.Current as DataRowView).Row as ralvirelDataSet.tartozasRow;
-            if (data == null)
+            ralvirelDataSet.tartozasRow tartozas = (this.bsTartozas.Current as DataRowView).Row as ralvirelDataSet.tartozasRow;
+            if (tartozas == null)
             {
                 return;
             }
 
             this.UseWaitCursor = true;
-            new TartozasEditor(Program.data_cache).Modify(data.id).ShowDialog(this);
+            new TartozasEditor(Program.data_cache).Modify(tartozas.id).ShowDialog(this);
             this.UseWaitCursor = false;
         }
 
@@ -286,7 +286,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             ModifyTartozas();
         }
 
-        private void tartozasListaDataGridView_DoubleClick(object sender, EventArgs e)
+        private void gridTartozas_DoubleClick(object sender, EventArgs e)
         {
             // Double-clicking an empty grid opens a new receivable instead of an existing one.
             DataGridView grid = (DataGridView)sender;
@@ -379,8 +379,8 @@ namespace WelvaLin.UI.WinForms.Teldara
                 DataGridViewRow row = view.Rows[rowIdx];
                 // The cast assumes each grid row is bound to a tartozas DataRowView. A row of any
                 // other kind would throw here.
-                ralvirelDataSet.tartozasRow data = (row.DataBoundItem as DataRowView).Row as ralvirelDataSet.tartozasRow;
-                Program.RalvirelSzamitas.Futtat(data, false, null);
+                ralvirelDataSet.tartozasRow tartozas = (row.DataBoundItem as DataRowView).Row as ralvirelDataSet.tartozasRow;
+                Program.RalvirelSzamitas.Futtat(tartozas, false, null);
             }
         }
 

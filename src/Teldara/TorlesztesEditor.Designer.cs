@@ -517,10 +517,10 @@ namespace WelvaLin.UI.WinForms.Teldara
             this.txtOsszesen.Size = new System.Drawing.Size(109, 20);
             this.txtOsszesen.TabIndex = 4;
             this.txtOsszesen.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtOsszesen.TextChanged += new System.EventHandler(this.torlesztesErtekeTextBox_TextChanged);
-            this.txtOsszesen.Enter += new System.EventHandler(this.torlesztesErtekeTextBox_Enter);
-            this.txtOsszesen.Leave += new System.EventHandler(this.torlesztesErtekeTextBox_Leave);
-            this.txtOsszesen.Validating += new System.ComponentModel.CancelEventHandler(this.torlesztesErtekeTextBox_Validating);
+            this.txtOsszesen.TextChanged += new System.EventHandler(this.txtOsszesen_TextChanged);
+            this.txtOsszesen.Enter += new System.EventHandler(this.txtOsszesen_Enter);
+            this.txtOsszesen.Leave += new System.EventHandler(this.txtOsszesen_Leave);
+            this.txtOsszesen.Validating += new System.ComponentModel.CancelEventHandler(this.txtOsszesen_Validating);
             // 
             // txtToke
             // 

@@ -65,7 +65,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             set
             {
                 _tokeElotte = value;
-                txtTokeElotte.Text = _tokeElotte.ToString(NF_ERTEK); ;
+                txtTokeElotte.Text = _tokeElotte.ToString(NF_ERTEK);
                 // The after principal can go negative when more principal is paid than is owed.
                 // txtToke_Validating rejects that.
                 TokeUtana = _tokeElotte - editItem.toke;
@@ -393,9 +393,9 @@ namespace WelvaLin.UI.WinForms.Teldara
 
             // The invoice value is the sum of the debt's item values. With no items it shows 0.00.
             double szamlaErtek = 0;
-            foreach (ralvirelDataSet.tartozas_tetelRow tartozas_TetelRow in editItem.tartozasRow.Gettartozas_tetelRows())
+            foreach (ralvirelDataSet.tartozas_tetelRow tetel in editItem.tartozasRow.Gettartozas_tetelRows())
             {
-                szamlaErtek += tartozas_TetelRow.ertek;
+                szamlaErtek += tetel.ertek;
             }
             txtSzamlaErtek.Text = szamlaErtek.ToString(NF_ERTEK);
 
@@ -408,9 +408,7 @@ namespace WelvaLin.UI.WinForms.Teldara
 
         void torlesztes_ColumnChanging(object sender, System.Data.DataColumnChangeEventArgs e)
         {
-            // Columns are matched by position (4, 5 and 6 are toke, ralvirel and vkoltseg).
-            // Reordering the table columns changes which fields this applies to.
-            if (e.Column.Ordinal == 4 || e.Column.Ordinal == 5 || e.Column.Ordinal == 6)//toke,ralvirel,vkoltseg
+            if (e.Column == ralvirelDataSet.torlesztes.tokeColumn || e.Column == ralvirelDataSet.torlesztes.ralvirelColumn || e.Column == ralvirelDataSet.torlesztes.vkoltsegColumn)
             {
                 // An empty proposed value in an amount column is stored as 0 instead of an empty
                 // value.
@@ -443,7 +441,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             // below are read only after all three are set.
             RalvirelElotte = editItem.RalvirelElotte; TokeElotte = editItem.TokeElotte; BehajtasElotte = editItem.BehajtasElotte;
 
-            txtOsszesenElotte.Text = OsszesenElotte.ToString(NF_ERTEK); ;
+            txtOsszesenElotte.Text = OsszesenElotte.ToString(NF_ERTEK);
             txtOsszesenUtana.Text = OsszesenUtana.ToString(NF_ERTEK);
 
             //csak akkor frissítjük, ha nem a szerkesztett mező
@@ -550,8 +548,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             errorProvider.Clear();
             // ValidateChildren runs every Validating handler. Any failure stops the save and is
             // reported as true.
-            bool err = !this.ValidateChildren();
-            if (err)
+            if (!this.ValidateChildren())
             {
                 return true;
             }
@@ -608,14 +605,14 @@ namespace WelvaLin.UI.WinForms.Teldara
 
         #region txtOsszesen events
         #region txtOsszesen focus
-        private void torlesztesErtekeTextBox_Enter(object sender, EventArgs e)
+        private void txtOsszesen_Enter(object sender, EventArgs e)
         {
             // Shows the total without group separators while editing, so the TextChanged parsing
             // reads the plain number.
             txtOsszesen.Text = Osszesen.ToString();
         }
 
-        private void torlesztesErtekeTextBox_Leave(object sender, EventArgs e)
+        private void txtOsszesen_Leave(object sender, EventArgs e)
         {
             // Shows the grouped format again once the field is left.
             txtOsszesen.Text = Osszesen.ToString(NF_ERTEK);
@@ -623,19 +620,18 @@ namespace WelvaLin.UI.WinForms.Teldara
         #endregion txtOsszesen focus
 
 
-        private void torlesztesErtekeTextBox_TextChanged(object sender, EventArgs e)
+        private void txtOsszesen_TextChanged(object sender, EventArgs e)
         {
             if (!txtOsszesen.Focused)
                 return;
             double newValue = 0;
             // A leading "0" makes an empty field parse as 0 ("" becomes "0"). If parsing fails,
             // newValue stays 0, so the whole split is reset to zero.
-            var tmp = "0" + txtOsszesen.Text;
-            double.TryParse(tmp, out newValue);
+            double.TryParse("0" + txtOsszesen.Text, out newValue);
             Osszesen = newValue;
         }
 
-        private void torlesztesErtekeTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void txtOsszesen_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A repayment with a zero or negative total is not accepted.
             if (Osszesen <= 0)
@@ -753,7 +749,6 @@ namespace WelvaLin.UI.WinForms.Teldara
             // With a duration of int.MaxValue the tooltip stays open until MouseLeave hides it.
             // It opens below the icon: Mono puts it under the pointer, which is a MouseLeave.
             ttIdoszakok.Show(value, this.picIdoszakInfo, 0, this.picIdoszakInfo.Height, int.MaxValue);
-            ;
         }
 
         private void picIdoszakInfo_MouseLeave(object sender, EventArgs e)
