@@ -268,7 +268,7 @@ namespace WelvaLin.UI.WinForms.Teldara
       this.honlapToolStripMenuItem.Name = "honlapToolStripMenuItem";
       this.honlapToolStripMenuItem.Size = new System.Drawing.Size(192, 22);
       this.honlapToolStripMenuItem.Text = "&Honlap";
-      this.honlapToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+      this.honlapToolStripMenuItem.Click += new System.EventHandler(this.honlapToolStripMenuItem_Click);
       // 
       // dtSearch
       // 

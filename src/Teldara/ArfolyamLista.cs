@@ -283,11 +283,11 @@ namespace WelvaLin.UI.WinForms.Teldara
         e.Cancel = true;
       }
       double arfolyam = 0;
-      object arf = dgvArfolyam.Rows[e.RowIndex].Cells[2].Value;
-      var s = "0";
-      if (arf != null)
-        s = arf.ToString();
-      double.TryParse(s, out arfolyam);
+      object arfolyamErtek = dgvArfolyam.Rows[e.RowIndex].Cells[2].Value;
+      var arfolyamSzoveg = "0";
+      if (arfolyamErtek != null)
+        arfolyamSzoveg = arfolyamErtek.ToString();
+      double.TryParse(arfolyamSzoveg, out arfolyam);
       // An unparsable entry and an explicit zero both end as 0 here, so neither is accepted as a
       // rate.
       if (arfolyam == 0)
@@ -308,10 +308,10 @@ namespace WelvaLin.UI.WinForms.Teldara
       var selectedRow = (bsArfolyam.Current as DataRowView).Row as ralvirelDataSet.arfolyamRow;
       // The edited row is excluded by reference so that saving an existing rate does not count as
       // a duplicate of itself.
-      var ok = ralvirelDataSet.arfolyam.Where(i => i.ervenyes_tol == napIdo &&
+      var egyedi = ralvirelDataSet.arfolyam.Where(i => i.ervenyes_tol == napIdo &&
                                                 i.devizanem == devizanem &&
                                                 !i.Equals(selectedRow)).FirstOrDefault() == null;
-      if (!ok)
+      if (!egyedi)
       {
         var msg = String.Format("Az {0} értéknapra már van {1} árfolyam rögzítve!", napIdo.Date, devizanem);
         dgvArfolyam.Rows[e.RowIndex].ErrorText = msg;
@@ -363,7 +363,7 @@ namespace WelvaLin.UI.WinForms.Teldara
       }
     }
 
-    private void ToolStripMenuItem_Click(object sender, EventArgs e)
+    private void honlapToolStripMenuItem_Click(object sender, EventArgs e)
     {
       System.Diagnostics.Process.Start("http://www.mnb.hu/arfolyam-lekerdezes");
     }
@@ -383,8 +383,8 @@ namespace WelvaLin.UI.WinForms.Teldara
       // so a weekend day gets Friday's rates saved under the weekend date.
       DateTime qNap = nap;
       // ha hétvégi nap van, akkor előző a pénteki árfolyom legyen
-      bool ok = (nap.DayOfWeek == DayOfWeek.Saturday || nap.DayOfWeek == DayOfWeek.Sunday);
-      if (ok)
+      bool hetvege = (nap.DayOfWeek == DayOfWeek.Saturday || nap.DayOfWeek == DayOfWeek.Sunday);
+      if (hetvege)
       {
         var msg = "A kijelölt nap hétvégére esik!" +
                   "\r\nA hétvégi időpontokra az MNB online szolgáltatása nem ad meg árfolyamokat!" +
@@ -475,9 +475,8 @@ namespace WelvaLin.UI.WinForms.Teldara
           }
           foreach (var arfolyam in arfolyamok)
           {
-            ralvirelDataSet.arfolyamRow arfolyamRow = null;
-            arfolyamRow = ralvirelDataSet.arfolyam.Where(a => (!a.IsNull("devizanem") && a.devizanem == arfolyam.Devizanem &&
-                                                            a.ervenyes_tol.Date == nap)).FirstOrDefault();
+            ralvirelDataSet.arfolyamRow arfolyamRow = ralvirelDataSet.arfolyam.Where(a => (!a.IsNull("devizanem") && a.devizanem == arfolyam.Devizanem &&
+                                                                                           a.ervenyes_tol.Date == nap)).FirstOrDefault();
             if (felulir || arfolyamRow == null)
             {
               if (arfolyamRow == null)

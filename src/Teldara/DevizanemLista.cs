@@ -93,9 +93,7 @@ namespace WelvaLin.UI.WinForms.Teldara
                     row.Delete();
                 else
                 {
-                    System.Text.StringBuilder sb = new StringBuilder();
-                    sb.AppendFormat("A(z) {0} devizanem nem törölhető, mert tartozás használja!", row.kod);
-                    MessageBox.Show(this, sb.ToString(), "Törlés", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, String.Format("A(z) {0} devizanem nem törölhető, mert tartozás használja!", row.kod), "Törlés", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             dbSave();
@@ -167,8 +165,8 @@ namespace WelvaLin.UI.WinForms.Teldara
         {
             if (kod == "")
                 return "A devizanem kódjának megadása kötelező!";
-            bool mmm = this.ralvirelDataSet.devizanem.Where(i => i.kod.Equals(kod, StringComparison.InvariantCultureIgnoreCase) && !i.Equals(row)).FirstOrDefault() != null;
-            if (mmm == true)
+            bool foglalt = this.ralvirelDataSet.devizanem.Where(i => i.kod.Equals(kod, StringComparison.InvariantCultureIgnoreCase) && !i.Equals(row)).FirstOrDefault() != null;
+            if (foglalt)
                 return String.Format("A(z) {0} devizanem már szerepel a törzsben!", kod);
             return "";
         }

@@ -97,9 +97,9 @@ namespace WelvaLin.UI.WinForms.Teldara {
             this.dgvLista.RowTemplate.ContextMenuStrip = this.contextMenuStrip;
             this.dgvLista.Size = new System.Drawing.Size(527, 339);
             this.dgvLista.TabIndex = 0;
-            this.dgvLista.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.dataGridView1_CellParsing);
-            this.dgvLista.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView1_DataError);
-            this.dgvLista.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView1_RowValidating);
+            this.dgvLista.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.dgvLista_CellParsing);
+            this.dgvLista.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvLista_DataError);
+            this.dgvLista.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvLista_RowValidating);
             this.dgvLista.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvLista_KeyDown);
             // 
             // devizanemDataGridViewComboBoxColumn

@@ -110,9 +110,7 @@ namespace WelvaLin.UI.WinForms.Teldara
                     row.Delete();
                 else
                 {
-                    System.Text.StringBuilder sb = new StringBuilder();
-                    sb.AppendFormat("A jegybanki alapkamat  meghatározás nem törölhető, mert használatban van!");
-                    MessageBox.Show(this, sb.ToString(), "Törlés", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, "A jegybanki alapkamat  meghatározás nem törölhető, mert használatban van!", "Törlés", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // Rows that were allowed to go are saved even if others were refused.
@@ -164,7 +162,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             }
         }
 
-        private void dataGridView1_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        private void dgvLista_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
         {
             DateTime tol;
             DateTime ig;
@@ -211,13 +209,13 @@ namespace WelvaLin.UI.WinForms.Teldara
                 dgvLista.Rows[e.RowIndex].Cells[2].ErrorText = "A megadott időszak érvénytelen!";
                 e.Cancel = true;
             }
-            Double mm;
-            Object ralvirelObj=dgvLista.Rows[e.RowIndex].Cells[3].Value;
+            Double mertek;
+            Object mertekErtek=dgvLista.Rows[e.RowIndex].Cells[3].Value;
             // An empty rate counts as 0 and passes.
-            String value="0";
-            if (ralvirelObj != null)
-                value = ralvirelObj.ToString();
-            if (Double.TryParse(value, out mm) == false)
+            String mertekSzoveg="0";
+            if (mertekErtek != null)
+                mertekSzoveg = mertekErtek.ToString();
+            if (Double.TryParse(mertekSzoveg, out mertek) == false)
             {
                 dgvLista.Rows[e.RowIndex].Cells[3].ErrorText = "A megadott ralvirel mérték érvénytelen!";
                 e.Cancel = true;
@@ -234,11 +232,10 @@ namespace WelvaLin.UI.WinForms.Teldara
             // Both periods count as closed intervals, so periods 1–10 and 10–20 clash because they
             // share day 10. The row being edited is left out so it does not clash with itself.
             // Currency codes are compared exactly here, unlike in canDelete.
-            bool mmm = this.ralvirelDataSet.jbak.Where(i => i.ervenyes_tol <= ig && tol <= i.ervenyes_ig && i.devizanem == devizanem && !i.Equals(row)).FirstOrDefault() != null;
-            if (mmm==true)
+            bool atfedes = this.ralvirelDataSet.jbak.Where(i => i.ervenyes_tol <= ig && tol <= i.ervenyes_ig && i.devizanem == devizanem && !i.Equals(row)).FirstOrDefault() != null;
+            if (atfedes)
             {
-                String mm1 = String.Format("A {0:d} - {1:d} időszakra már van {2} kamatmérték rögzítve!", tol, ig, devizanem);
-                dgvLista.Rows[e.RowIndex].ErrorText = mm1;
+                dgvLista.Rows[e.RowIndex].ErrorText = String.Format("A {0:d} - {1:d} időszakra már van {2} kamatmérték rögzítve!", tol, ig, devizanem);
                 e.Cancel = true;
             }
         }
@@ -252,7 +249,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             if (visszalepes || (bsJBAK.Current == null) || (e.RowIndex < 0) || (e.RowIndex >= dgvLista.Rows.Count) || (dgvLista.Rows[e.RowIndex].DataBoundItem != bsJBAK.Current))
                 return;
             DataGridViewCellCancelEventArgs check = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex);
-            dataGridView1_RowValidating(dgvLista, check);
+            dgvLista_RowValidating(dgvLista, check);
             DataRowView row = (DataRowView)bsJBAK.Current;
             bool uj = row.IsNew;
             String hibak = String.Join("\r\n", dgvLista.Rows[e.RowIndex].Cells.Cast<DataGridViewCell>().Select(c => c.ErrorText).Where(h => h != ""));
@@ -295,7 +292,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             if ((current != null) && current.IsNew && current.Row.IsNull("devizanem") && current.Row.IsNull("ralvirel_mertek"))
                 current.CancelEdit();
             else
-                dataGridView1_RowValidating(dgvLista, new DataGridViewCellCancelEventArgs(0, dgvLista.CurrentRow.Index));
+                dgvLista_RowValidating(dgvLista, new DataGridViewCellCancelEventArgs(0, dgvLista.CurrentRow.Index));
         }
 
         private void devizanemekToolStripMenuItem_Click(object sender, EventArgs e)
@@ -343,11 +340,11 @@ namespace WelvaLin.UI.WinForms.Teldara
             Delete();
         }
 
-        private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        private void dgvLista_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             // A value the cell cannot convert is marked on the cell and the row instead of raising
             // the grid's default error dialog.
-            if ((e.ColumnIndex == 3) && ((Object)e.Exception is System.FormatException))
+            if ((e.ColumnIndex == 3) && (e.Exception is System.FormatException))
             {
                 dgvLista.CurrentCell.ErrorText = "A megadott adat nem értelmezhető számként.";
                 dgvLista.CurrentRow.ErrorText = "A sor hibákat tartalmaz!";
@@ -355,7 +352,7 @@ namespace WelvaLin.UI.WinForms.Teldara
             }
         }
 
-        private void dataGridView1_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        private void dgvLista_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
         {
             if (e == null)
                 return;
@@ -364,11 +361,10 @@ namespace WelvaLin.UI.WinForms.Teldara
             // Removing the percent sign lets text shown with the column's format be typed back and
             // still parse. The format's percent sign is a literal: it shows the stored value as it
             // is, not multiplied by 100.
-            String value0 = e.Value.ToString().Replace('%', ' ');
+            String szoveg = e.Value.ToString().Replace('%', ' ');
             try
             {
-                Double value = Convert.ToDouble(value0);
-                e.Value = value;
+                e.Value = Convert.ToDouble(szoveg);
             }
             catch (System.FormatException) { e.ParsingApplied = false; return; }
             e.ParsingApplied = true;

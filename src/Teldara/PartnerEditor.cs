@@ -164,8 +164,8 @@ namespace WelvaLin.UI.WinForms.Teldara {
             // Létezik már ilyen a törzsben?
             // The edited partner's own cached copy is left out by its id, so any match is another
             // partner's.
-            int sum = Program.data_cache.partner.Where(i => i.id != this.editItem.id && i.azonosito.Equals(idTextBox.Text, StringComparison.InvariantCultureIgnoreCase)).Count();
-            if (sum > 0) {
+            int talalatok = Program.data_cache.partner.Where(i => i.id != this.editItem.id && i.azonosito.Equals(idTextBox.Text, StringComparison.InvariantCultureIgnoreCase)).Count();
+            if (talalatok > 0) {
                 this.ShowError(sender, "Az azonosító már létezik a törzsben!");
                 e.Cancel = true;
                 return;

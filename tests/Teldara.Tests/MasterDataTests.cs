@@ -294,7 +294,7 @@ namespace Teldara.Tests
                 MarkDirty(grid, true);
 
                 var e = new DataGridViewCellCancelEventArgs(0, index);
-                Call(form, "dataGridView1_RowValidating", grid, e);
+                Call(form, "dgvLista_RowValidating", grid, e);
 
                 Assert.Equal(hibasCella >= 0 || hiba != "", e.Cancel);
                 if (hibasCella >= 0)
