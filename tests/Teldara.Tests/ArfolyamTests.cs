@@ -18,7 +18,7 @@ using Xunit;
 namespace Teldara.Tests
 {
     /// <summary>
-    /// Issue 4: the MNB exchange rates screen (ArfolyamLista) on a test database (seed currencies
+    /// The MNB exchange rates screen (ArfolyamLista) on a test database (seed currencies
     /// HUF, EUR, USD; client 1), and its download from the MNB stand-in
     /// (stubs/MnbArfolyam/rates.xml: EUR, USD, CHF on weekdays, e.g. 2026-11-02 EUR 386,12 USD
     /// 334,79; Friday 2026-11-06 EUR 386,73 USD 329,45).

@@ -12,7 +12,7 @@ using Xunit;
 namespace Teldara.Tests
 {
     /// <summary>
-    /// Issue 3: base rates, currencies, buyers and clients, driven through the program's own forms
+    /// Base rates, currencies, buyers and clients, driven through the program's own forms
     /// on Program.data_cache loaded from a test database (seed: HUF, EUR, USD; client 1 Minta Kft.
     /// with tax number 12345676241).
     /// </summary>
@@ -81,8 +81,8 @@ namespace Teldara.Tests
         private static void MarkDirty(DataGridView grid, bool dirty)
         {
             grid.NotifyCurrentCellDirty(dirty);
-            var flag = typeof(DataGridView).GetField("isCurrentCellDirty", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (flag != null) flag.SetValue(grid, dirty);
+            var dirtyField = typeof(DataGridView).GetField("isCurrentCellDirty", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (dirtyField != null) dirtyField.SetValue(grid, dirty);
         }
 
         private static int GridIndex(DataGridView grid, DataRow row)

@@ -13,7 +13,7 @@ using Xunit;
 namespace Teldara.Tests
 {
     /// <summary>
-    /// Issue 5: the debt editor, repayments and the search dialog, driven through the program's
+    /// The debt editor, repayments and the search dialog, driven through the program's
     /// own forms on Program.data_cache loaded from a test database. HUF base rate 10 %; the
     /// buyers are companies, so 18 % a year. A debt of 150000 due 60 days ago has 60 days of
     /// interest (the day after the due date up to today): 150000 * 18 % * 60 / 365 = 4438.36.
