@@ -25,7 +25,7 @@ namespace WelvaLin.UI.WinForms.Teldara
         /// </summary>
         public double Mertek { get; set; }
 
-        public double MertekDelta { get { return EzCeg ? 8 : 0; /* Teldara > 8 szazalek cegek este */ } }
+        public double MertekDelta { get { return EzCeg ? 8 : 0; /* Teldara > 8 szazalek cegek eseten */ } }
 
         public RalvirelIdoszak Elozo { get; set; }
 
